@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+
+namespace LorvoTix.Anonymizer
+	{
+	/// <summary>
+	/// Carries the file paths of one enumerated folder, or of a whole run.
+	/// </summary>
+	public class FileEnumeratorEventArgs : EventArgs
+		{
+		#region Constructors
+
+		public FileEnumeratorEventArgs(IList<string> fileCollection)
+			{
+			// The list is kept as given, not copied.
+			FileCollection = fileCollection;
+			}
+
+		#endregion	
+
+
+		#region Properties
+
+		public IList<string> FileCollection { get; private set; }
+
+		#endregion
+		}
+	}
