@@ -63,7 +63,9 @@ namespace LorvoTix.Anonymizer.View
                 (DateTime.MinValue + elapsed).ToLongTimeString(),
                 filesPerSecond.ToString("F2", CultureInfo.CurrentCulture));
             XtraMessageBox.Show(this, message);
-            this.Close();
+            // Hidden, not closed: the main window shows this same form again for the next run.
+            this.simpleButtonCancel.Enabled = true;
+            this.Hide();
         }
 
         private void OnError(object sender, ProgressStatsEventArgs e)
