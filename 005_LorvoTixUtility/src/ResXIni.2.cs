@@ -8,19 +8,8 @@ using System.Xml.Linq;
 
 namespace LorvoTix.Utility
 {
-    public static class ResXIni
+    public static partial class ResxIni
     {
-        /// <summary>
-        /// Collects every *.resx file under the given directory, including all subdirectories, in
-        /// depth-first order.
-        /// </summary>
-        public static ICollection<FileInfo> GetResXFilesRecursive(DirectoryInfo baseDirectory)
-        {
-            List<FileInfo> fileInfoList = new List<FileInfo>();
-            GetResXFilesRecursive(baseDirectory, fileInfoList);
-            return fileInfoList;
-        }
-
         public static bool IsLocalizedFileName(String fileName)
         {
             bool isLocalizedFile = false;
@@ -110,45 +99,6 @@ namespace LorvoTix.Utility
                 writer.Write(iniContent.ToString());
                 writer.Flush();
             }
-        }
-
-        public static ICollection<String> GetIniFileItemList(FileSystemInfo baseFile, IResxFilterStrategy filterStrategy)
-        {
-            // The result is null, not empty, when the file is missing or is not a .resx file.
-            ICollection<String> fileItems = null;
-            if (baseFile.Exists && baseFile.Extension.Equals(".resx", StringComparison.OrdinalIgnoreCase))
-            {
-                XDocument xmlDoc = XDocument.Load(baseFile.FullName);
-                fileItems = filterStrategy.GetIniFileItemList(xmlDoc);
-
-            }
-            return fileItems;
-        }
-
-        private static void GetResXFilesRecursive(DirectoryInfo baseDirectory, List<FileInfo> fileInfoList)
-        {
-            fileInfoList.AddRange(baseDirectory.GetFiles("*.resx"));
-            foreach (DirectoryInfo subDirectory in baseDirectory.GetDirectories())
-            {
-                GetResXFilesRecursive(subDirectory, fileInfoList);
-            }
-        }
-
-        private static IResxFilterStrategy GetFilterStrategy(FileSystemInfo baseFile)
-        {
-            IResxFilterStrategy filter = null;
-            // A .cs file with the same base name marks a form resource file and selects the forms
-            // filter.
-            FileInfo designerFile = new FileInfo(baseFile.FullName.Replace(".resx", ".cs"));
-            if (designerFile.Exists)
-            {
-                filter = ResxFilterFormsStrategy.Instance;
-            }
-            else
-            {
-                filter = ResxFilterNormalStrategy.Instance;
-            }
-            return filter;
         }
     }
 }

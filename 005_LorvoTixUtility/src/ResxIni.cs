@@ -14,7 +14,7 @@ namespace LorvoTix.Utility
 	/// Builds an INI file for one language from .resx files under a directory; each matching
 	/// resource file becomes one section.
 	/// </summary>
-	public static class ResxIni
+	public static partial class ResxIni
 	{
 		public static ICollection<FileInfo> GetResXFilesRecursive(DirectoryInfo baseDirectory)
 		{

@@ -26,7 +26,7 @@ namespace LorvoTix.Utility.View {
           return (DialogResult) pw.Invoke(new Func<IWin32Window, string, string, DialogResult>(this.Show), parentWindow, message, caption);
 
 
-        return XtraMessageBox.Show(parentWindow, message, caption, this.MessageBoxButtons, this.MessageBoxIcon);
+        return DevExpress.XtraEditors.XtraMessageBox.Show(parentWindow, message, caption, this.MessageBoxButtons, this.MessageBoxIcon);
       } else
         return DialogResult.None;
     }
@@ -45,7 +45,7 @@ namespace LorvoTix.Utility.View {
         if (pw.InvokeRequired)
           return (DialogResult)pw.Invoke(new Func<IWin32Window, string, string, DialogResult>(this.Show), parentWindow, message, caption);
 
-        return XtraMessageBox.Show(parentWindow, message, caption, this.MessageBoxButtons, this.MessageBoxIcon);
+        return DevExpress.XtraEditors.XtraMessageBox.Show(parentWindow, message, caption, this.MessageBoxButtons, this.MessageBoxIcon);
       } else
         return DialogResult.None;
     }
