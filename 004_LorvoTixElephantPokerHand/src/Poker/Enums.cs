@@ -101,8 +101,7 @@ namespace LorvoTix.Elephant.Poker
 	public enum TourneyKind
 	{
 		Invalid = 0,
-		SitAndGo,
-		MultiTable
+		SitAndGo
 	}
 
 	public enum PokerFlavour

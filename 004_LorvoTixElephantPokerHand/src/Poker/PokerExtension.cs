@@ -30,8 +30,6 @@ namespace LorvoTix.Elephant.Poker
 			{
 				case TourneyKind.SitAndGo:
 					return "Sit & Go";
-				case TourneyKind.MultiTable:
-					return "Multi-table tourney";
 				default:
 					return "Unknown";
 			}
