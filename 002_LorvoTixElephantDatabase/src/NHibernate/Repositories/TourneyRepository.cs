@@ -94,7 +94,7 @@ namespace LorvoTix.Elephant.NHibernate.Repositories
 		/// <summary>
 		/// Runs a query in a session of its own; a failure is told to RepositoryEvents and thrown on.
 		/// </summary>
-		private T Run<T>(Func<ISession, T> query)
+		internal T Run<T>(Func<ISession, T> query)
 		{
 			try
 			{

@@ -1,0 +1,9 @@
+namespace LorvoTix.Elephant.Forms
+{
+    /// <summary>
+    /// Marks the view models, which the views show.
+    /// </summary>
+    public interface IViewModel
+    {
+    }
+}
