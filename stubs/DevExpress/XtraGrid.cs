@@ -296,7 +296,7 @@ namespace DevExpress.XtraGrid
 		/// <summary>
 		/// Rebuilds the table and the footer from the view's shown columns and rows.
 		/// </summary>
-		internal void Show(GridView view)
+		internal void ShowView(GridView view)
 			{
 			if (view != mainView)
 				return;
@@ -384,8 +384,7 @@ namespace DevExpress.XtraGrid
 				column.SortOrder = ColumnSortOrder.None;
 			clicked.SortOrder = order;
 			// The table is rebuilt after the click is handled, not inside its own event.
-			GridView view = View;
-			BeginInvoke((MethodInvoker)view.RefreshData);
+			BeginInvoke((MethodInvoker)View.RefreshData);
 			}
 
 		private void OnColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
@@ -793,7 +792,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			rows = filtered;
 			foreach (GridColumn column in Columns)
 				column.SummaryItem.SummaryValue = Summarize(column);
-			GridControl?.Show(this);
+			GridControl?.ShowView(this);
 			if (RowCount != oldRowCount)
 				RowCountChanged?.Invoke(this, EventArgs.Empty);
 			}
@@ -902,6 +901,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 			return string.Compare(column.DisplayFormat.GetDisplayText(x), column.DisplayFormat.GetDisplayText(y), StringComparison.CurrentCulture);
 			}
 
+		private static bool IsNumber(object value)
+			{
+			TypeCode type = null == value ? TypeCode.Empty : Type.GetTypeCode(value.GetType());
+			return TypeCode.SByte <= type && type <= TypeCode.Decimal;
+			}
+
 		private bool IsShown(int listSourceRow)
 			{
 			RowFilterEventArgs e = new RowFilterEventArgs(listSourceRow);
@@ -915,8 +920,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		private object Summarize(GridColumn column)
 			{
 			List<object> values = Enumerable.Range(0, RowCount).Select(rowHandle => GetRowCellValue(rowHandle, column)).ToList();
-			List<double> numbers = values.Where(value => null != value && Type.GetTypeCode(value.GetType()) >= TypeCode.SByte && Type.GetTypeCode(value.GetType()) <= TypeCode.Decimal)
-				.Select(value => Convert.ToDouble(value, CultureInfo.InvariantCulture)).ToList();
+			List<double> numbers = values.Where(IsNumber).Select(value => Convert.ToDouble(value, CultureInfo.InvariantCulture)).ToList();
 			switch (column.SummaryItem.SummaryType)
 				{
 				case SummaryItemType.Sum:

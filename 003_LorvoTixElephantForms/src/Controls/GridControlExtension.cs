@@ -68,6 +68,7 @@ namespace LorvoTix.Elephant.Forms.Controls
                 gridView.Columns.Add(column);
             }
 
+            gridView.OptionsView.ShowFooter |= configuration.Columns.Any(column => column.SummaryType != SummaryItemType.None);
             gridView.OptionsView.ColumnAutoWidth = configuration.ColumnAutoWidth;
             gridView.OptionsView.EnableAppearanceEvenRow = configuration.ColourEvenRows;
             gridView.Appearance.EvenRow.BackColor = Color.FromArgb(240, 240, 240);
@@ -111,6 +112,7 @@ namespace LorvoTix.Elephant.Forms.Controls
             }
 
             persistence.Reload();
+            gridView.RefreshData();
         }
 
         /// <summary>

@@ -32,12 +32,12 @@ namespace LorvoTix.Elephant.Poker
 		}
 
 		/// <summary>
-		/// Gets the amount with its currency sign, such as "$1.80" or "€12.00".
+		/// Gets the amount with its currency sign, such as "$1.80" or "-€12.00".
 		/// </summary>
 		public string ToHumanReadableString()
 		{
 			string sign = Currency == Currency.Dollar ? "$" : Currency == Currency.Euro ? "€" : string.Empty;
-			return sign + (Amount / 100m).ToString("N2", CultureInfo.CurrentCulture);
+			return (Amount < 0 ? "-" : string.Empty) + sign + (Math.Abs(Amount) / 100m).ToString("N2", CultureInfo.CurrentCulture);
 		}
 
 		public override string ToString()

@@ -1,7 +1,15 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using LorvoTix.Elephant.Forms.PresentationModels;
 using LorvoTix.Elephant.Forms.Sng;
+using LorvoTix.Elephant.Forms.Sng.View;
 using LorvoTix.Elephant.Forms.Sng.Filter;
 using LorvoTix.Elephant.NHibernate;
 using LorvoTix.Elephant.Poker;
@@ -92,6 +100,61 @@ namespace LorvoTix.Tests.Forms
             Assert.True(outdated);
             Assert.Equal(new[] { new DateTime(2009, 6, 1), new DateTime(2009, 6, 2) }, Rows(days.DataCollection).Select(row => row.Period));
             Assert.Equal(new[] { Currency.Dollar, Currency.Euro }, Rows(days.CurrencyDataCollection).Select(row => row.Currency).ToArray());
+        }
+    
+        private static GridView ViewOf(Control control, string gridControlName)
+        {
+            return (GridView)((GridControl)control.Controls.Find(gridControlName, true).Single()).MainView;
+        }
+
+        /// <summary>
+        /// Double-clicks the first cell of a shown row, as the mouse does.
+        /// </summary>
+        private static void DoubleClickRow(Control control, string gridControlName, int row)
+        {
+            DataGridView grid = control.Controls.Find(gridControlName, true).Single().Controls.OfType<DataGridView>().Single();
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 2, cell.X + 5, cell.Y + 5, 0);
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+        }
+
+        [Fact]
+        public void TheControlShowsTheRowsAndTotalsHidesAnEmptyCurrencyAndFiltersADoubleClickedPeriod()
+        {
+            SngDateFilterViewModel filter = NoFilter();
+            TourneyOverviewStatsSummary summary = new TourneyOverviewStatsSummary();
+            OverviewByPeriodViewModel months = new OverviewByPeriodViewModel(filter, AnalysisTypeByPeriod.Month, new OverviewByPeriodModel(), summary);
+            using (Form mainWindow = new Form { Size = new System.Drawing.Size(800, 500) })
+            using (SngOverviewByPeriodControl control = new SngOverviewByPeriodControl { Dock = DockStyle.Fill })
+            {
+                mainWindow.Controls.Add(control);
+                mainWindow.Show();
+                control.AssignViewModel(months, AnalysisTypeByPeriod.Month, filter, summary);
+                control.AssignPresentationModel(new SngOverviewByPeriodPresentationModel());
+
+                GridView general = ViewOf(control, "gridControlGeneral");
+                Assert.Equal(3, general.RowCount);
+                Assert.Equal(new DateTime(2009, 6, 1).ToString(CultureInfo.CurrentUICulture.DateTimeFormat.YearMonthPattern), general.GetRowCellDisplayText(0, general.Columns["Period"]));
+                Assert.Equal(5.0, Convert.ToDouble(general.Columns["TourneyCount"].SummaryItem.SummaryValue));
+                Assert.Equal(40.0, general.Columns["InTheMoneyTourneyPercentage"].SummaryItem.SummaryValue);
+                GridView dollars = ViewOf(control, "gridControlDollar");
+                Assert.Equal(2, dollars.RowCount);
+                Assert.Equal(new MoneyAmount(Currency.Dollar, 300 - 550), dollars.Columns["Winnings"].SummaryItem.SummaryValue);
+                Assert.Equal(new MoneyAmount(Currency.Dollar, 300).ToHumanReadableString(), dollars.GetRowCellDisplayText(0, dollars.Columns["Winnings"]));
+                XtraTabPage euroTab = (XtraTabPage)control.Controls.Find("EuroTabPage", true).Single();
+                Assert.True(euroTab.PageVisible);
+
+                filter.UserWantsToSetSelectionFilter(new DateTime(2009, 7, 1), FilterDuration.Month);
+                Assert.Equal(1, general.RowCount);
+                Assert.False(euroTab.PageVisible);
+
+                filter.UserWantsToChangeFilterType(DateFilterKind.NoFilter);
+                Assert.True(euroTab.PageVisible);
+                DoubleClickRow(control, "gridControlGeneral", 2);
+                Assert.Equal(DateFilterKind.Selection, filter.FilterType);
+                Assert.Equal(FilterDuration.Month, filter.SelectionDuration);
+                Assert.Equal(new DateTime(2010, 1, 1), ((LorvoTix.Elephant.PokerHand.Analysis.Filter.DateFilter)filter.CurrentFilter).Start);
+            }
         }
     }
 }

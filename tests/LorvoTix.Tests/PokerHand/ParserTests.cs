@@ -105,6 +105,21 @@ namespace LorvoTix.Tests.PokerHand
 		}
 
 		[Fact]
+		public void TheXmlOfAParsedHandHasItsPlayersPhasesAndShowdown()
+		{
+			System.Xml.Linq.XElement xml = Load("Showdown").ToXml();
+
+			Assert.Equal(new[] { "Hero", "Bob", "Alice", "Eve", "Dave" }, xml.Element("Players").Elements("Player").Select(player => (string)player.Attribute("Name")));
+			Assert.Equal("BB", (string)xml.Element("Hero").Element("Position"));
+			Assert.Equal(new[] { "Setup", "Preflop", "Flop", "Turn", "River" }, xml.Element("Phases").Elements().Select(phase => phase.Name.LocalName));
+			Assert.Equal("78000", (string)xml.Element("Phases").Element("Turn").Element("StartingPot").Attribute("Amount"));
+			System.Xml.Linq.XElement winner = xml.Element("Showdown").Elements("ShowdownHand").Single(hand => (bool)hand.Attribute("Winning"));
+			Assert.Equal("Alice", (string)winner.Attribute("PlayerName"));
+			Assert.Equal("ThreeOfAKind", (string)winner.Attribute("Kind"));
+			Assert.Equal("118000", (string)xml.Element("Winners").Element("Winner").Attribute("Amount"));
+		}
+
+		[Fact]
 		public void ATextNoParserKnowsLeavesTheHandAsItWas()
 		{
 			Assert.Null(ParserFactory.Instance.FindParser("Full Tilt Poker Game #123: Table Dogs (6 max) - $1/$2 - No Limit Hold'em"));
