@@ -30,15 +30,19 @@ namespace LorvoTix.Tests
 
 		/// <summary>
 		/// Runs the action once a window of the given type is shown, for instance as a dialog that
-		/// blocks the test's call; of several, the one opened last.
+		/// blocks the test's call; of several, the one opened last. A file dialog needs a moment to
+		/// list its folder before it takes a click.
 		/// </summary>
-		public static void WhenShown<T>(Action<T> action) where T : Form
+		public static void WhenShown<T>(Action<T> action, double afterSeconds = 0) where T : Form
 			{
 			EventHandler idle = null;
+			DateTime shown = DateTime.MaxValue;
 			idle = delegate
 				{
 				T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
-				if (null != form)
+				if (null != form && shown == DateTime.MaxValue)
+					shown = DateTime.Now;
+				if (null != form && (DateTime.Now - shown).TotalSeconds >= afterSeconds)
 					{
 					Application.Idle -= idle;
 					action(form);

@@ -44,7 +44,7 @@ namespace LorvoTix.Tests.Forms
             folder.Dispose();
         }
 
-        public static SngDateFilterViewModel NoFilter()
+        internal static SngDateFilterViewModel NoFilter()
         {
             SngDateFilterViewModel filter = new SngDateFilterViewModel();
             filter.UserWantsToChangeFilterType(DateFilterKind.NoFilter);
