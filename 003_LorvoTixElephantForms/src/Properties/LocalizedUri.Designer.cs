@@ -54,5 +54,11 @@ namespace LorvoTix.Elephant.Forms.Properties {
                 return ResourceManager.GetString("SngHandEvaluationUrl", resourceCulture);
             }
         }
+        
+        public static string VersionHistoryUrl {
+            get {
+                return ResourceManager.GetString("VersionHistoryUrl", resourceCulture);
+            }
+        }
     }
 }

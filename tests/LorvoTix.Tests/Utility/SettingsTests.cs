@@ -59,6 +59,8 @@ namespace LorvoTix.Tests.Utility
 			using (SplitContainerControl control = new SplitContainerControl { Size = new Size(400, 200) })
 				{
 				DevXPressSplitContainerControlSettingsPersistence settings = new DevXPressSplitContainerControlSettingsPersistence("SplitterTest", control, 120);
+				// 0, the stored default, stands for a position never saved
+				settings.SplitterPosition = 0;
 				Assert.Equal(120, settings.SplitterPosition);
 
 				settings.SplitterPosition = 90;

@@ -14,6 +14,20 @@ namespace LorvoTix.Elephant.Forms.Sng.Filter
         {
         }
 
+        /// <summary>
+        /// Saves every setting. Each value is set again first: Mono's settings provider writes a value
+        /// still at its default as empty, which reads back as no date and a range of 0.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("True")]
         public bool Enabled

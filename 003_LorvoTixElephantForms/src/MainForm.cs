@@ -1,0 +1,195 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using LorvoTix.Elephant.Database;
+using LorvoTix.Elephant.Forms.Controls;
+using LorvoTix.Elephant.Forms.PresentationModels;
+using LorvoTix.Elephant.Forms.Properties;
+using LorvoTix.Elephant.Forms.Sng;
+using LorvoTix.Elephant.Forms.Sng.Filter;
+using LorvoTix.Elephant.Forms.Sng.View;
+using LorvoTix.Elephant.NHibernate.View;
+using LorvoTix.Elephant.PokerHand;
+using LorvoTix.Elephant.PokerHand.Analysis;
+using LorvoTix.Elephant.PokerHand.Analysis.Sng;
+using LorvoTix.Utility.Settings;
+using LorvoTix.Utility.VersionUpdate;
+using LorvoTix.Utility.VersionUpdate.View;
+using LorvoTix.Utility.View;
+
+namespace LorvoTix.Elephant.Forms
+{
+    /// <summary>
+    /// The main window: the Tournament page, with the SNG overview (date filter, the overviews by
+    /// day, month and year beside the bankroll chart) and the tourney details (tourney list, tourney,
+    /// hand).
+    /// </summary>
+    public class MainForm : XtraForm
+    {
+        private readonly SngDateFilterViewModel dateFilterViewModel = new SngDateFilterViewModel();
+        private readonly TourneyDetailViewModel tourneyDetailViewModel = new TourneyDetailViewModel();
+        private DatabaseErrorEventHandler databaseErrorEventHandler;
+        private EventHandler<ViewHasToDisplayNotificationEventArgs> showAlert;
+        private VersionUpdateViewModel versionUpdateViewModel;
+
+        private XtraTabControl mainPages;
+        private SngDateFilterView sngDateFilterView;
+        private XtraTabControl overviewTabs;
+        private XtraTabPage[] periodPages;
+        private SplitContainerControl overviewSplit;
+        private BankrollChartControl bankrollChartControl;
+        private ListBox listBoxTourneys;
+        private TourneyInfoView tourneyInfoView;
+        private HandDetailsView handDetailsView;
+
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            databaseErrorEventHandler = new DatabaseErrorEventHandler(this, new DatabaseManagementDialog(this));
+            showAlert = (sender, args) => DevXPressAlertWindow.Show(this, args);
+            AlertWindowNotification.ViewHasToDisplayNotification += showAlert;
+
+            dateFilterViewModel.Reload();
+            sngDateFilterView.SetViewModel(dateFilterViewModel);
+
+            // one presentation model keeps the chosen currency tab of all three overviews
+            var presentationModel = new SngOverviewByPeriodPresentationModel();
+            var model = new OverviewByPeriodModel();
+            var summary = new TourneyOverviewStatsSummary();
+            foreach (XtraTabPage page in periodPages)
+            {
+                var periodType = (AnalysisTypeByPeriod)page.Tag;
+                var control = (SngOverviewByPeriodControl)page.Controls[0];
+                control.AssignViewModel(new OverviewByPeriodViewModel(dateFilterViewModel, periodType, model, summary), periodType, dateFilterViewModel, summary);
+                control.AssignPresentationModel(presentationModel);
+            }
+
+            bankrollChartControl.Configure(new ChartControlConfiguration
+            {
+                ArgumentDataMember = "TourneyNumber",
+                ValueDataMember = "Total",
+                SeriesDataMember = "Currency",
+                ArgumentScaleType = ScaleType.Numerical
+            });
+            bankrollChartControl.AssignViewModel(new OverviewBankrollViewModel(dateFilterViewModel), dateFilterViewModel);
+
+            tourneyDetailViewModel.PropertyChanged += (sender, args) =>
+            {
+                if (args.PropertyName == "AllTourneys")
+                {
+                    BeginInvoke(new Action(ShowTourneys));
+                }
+            };
+            tourneyInfoView.SetViewModel(tourneyDetailViewModel);
+            handDetailsView.SetViewModel(tourneyDetailViewModel);
+
+            versionUpdateViewModel = new VersionUpdateViewModel(
+                new Uri(LocalizedUri.VersionHistoryUrl),
+                Assembly.GetExecutingAssembly().GetName().Version.ToString(),
+                new VersionUpdateView(this));
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+
+            // the splitter is placed once the window has its size
+            var splitterPosition = new DevXPressSplitContainerControlSettingsPersistence("SngOverviewSplitter", overviewSplit, 260);
+            overviewSplit.SplitterPosition = splitterPosition.SplitterPosition;
+            tourneyDetailViewModel.AppWantsToRetrieveAllTourneysAsync();
+            versionUpdateViewModel.AppWantsToCheckForNewVersionInBackground();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            SettingsPersistenceRepository.Save();
+            dateFilterViewModel.Save();
+            AlertWindowNotification.ViewHasToDisplayNotification -= showAlert;
+            databaseErrorEventHandler.Dispose();
+            tourneyDetailViewModel.Dispose();
+        }
+
+        private void ShowTourneys()
+        {
+            listBoxTourneys.Items.Clear();
+            if (tourneyDetailViewModel.AllTourneys != null)
+            {
+                listBoxTourneys.Items.AddRange(tourneyDetailViewModel.AllTourneys.Cast<object>().ToArray());
+            }
+        }
+
+        private void OnListBoxTourneysSelectedIndexChanged(object sender, EventArgs e)
+        {
+            tourneyDetailViewModel.UserWantsToSeeTourneyDetails(listBoxTourneys.SelectedItem as Tourney);
+        }
+
+        /// <summary>
+        /// A tourney is listed by its start, buy-in and payout.
+        /// </summary>
+        private void OnListBoxTourneysFormat(object sender, ListControlConvertEventArgs e)
+        {
+            var tourney = (Tourney)e.ListItem;
+            e.Value = string.Format(CultureInfo.CurrentCulture, "{0:g}  {1}  {2}", tourney.TimeOfFirstHandLocal, tourney.BuyIn.ToHumanReadableString(), tourney.Payout.ToHumanReadableString());
+        }
+
+        private static XtraTabPage Page(string name, string text, object contextId, params Control[] controls)
+        {
+            var page = new XtraTabPage { Name = name, Text = text, Tag = contextId };
+            page.Controls.AddRange(controls);
+            return page;
+        }
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+
+            sngDateFilterView = new SngDateFilterView { Name = "sngDateFilterView", Dock = DockStyle.Top };
+            overviewTabs = new XtraTabControl { Name = "overviewTabs", Dock = DockStyle.Fill };
+            periodPages = new[]
+            {
+                Page("dayTabPage", LocalizedMessages.GridColumnDay, AnalysisTypeByPeriod.Day, new SngOverviewByPeriodControl { Dock = DockStyle.Fill }),
+                Page("monthTabPage", LocalizedMessages.GridColumnMonth, AnalysisTypeByPeriod.Month, new SngOverviewByPeriodControl { Dock = DockStyle.Fill }),
+                Page("yearTabPage", LocalizedMessages.GridColumnYear, AnalysisTypeByPeriod.Year, new SngOverviewByPeriodControl { Dock = DockStyle.Fill })
+            };
+            overviewTabs.TabPages.AddRange(periodPages);
+            bankrollChartControl = new BankrollChartControl { Name = "bankrollChartControl", Dock = DockStyle.Fill };
+            overviewSplit = new SplitContainerControl { Name = "overviewSplit", Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, Tag = SngOverviewScreenMode.SplitScreen };
+            overviewSplit.Panel1.Controls.Add(overviewTabs);
+            overviewSplit.Panel2.Controls.Add(bankrollChartControl);
+
+            listBoxTourneys = new ListBox { Name = "listBoxTourneys", Dock = DockStyle.Left, Width = 260, FormattingEnabled = true };
+            listBoxTourneys.Format += OnListBoxTourneysFormat;
+            listBoxTourneys.SelectedIndexChanged += OnListBoxTourneysSelectedIndexChanged;
+            tourneyInfoView = new TourneyInfoView { Name = "tourneyInfoView", Dock = DockStyle.Left, Width = 320 };
+            handDetailsView = new HandDetailsView { Name = "handDetailsView", Dock = DockStyle.Fill };
+
+            var tournamentPages = new XtraTabControl { Name = "tournamentPages", Dock = DockStyle.Fill };
+            tournamentPages.TabPages.AddRange(new[]
+            {
+                Page("overviewPage", "Overview", TournamentSubPageContextId.Overview, overviewSplit, sngDateFilterView),
+                Page("detailsPage", "Details", TournamentSubPageContextId.Details, handDetailsView, tourneyInfoView, listBoxTourneys)
+            });
+            mainPages = new XtraTabControl { Name = "mainPages", Dock = DockStyle.Fill };
+            mainPages.TabPages.AddRange(new[] { Page("tournamentPage", "Tournament", MainPageContextId.Tournament, tournamentPages) });
+
+            Controls.Add(mainPages);
+            ClientSize = new Size(1000, 700);
+            Name = "MainForm";
+            Text = "Elephant";
+            ResumeLayout(false);
+        }
+    }
+}
