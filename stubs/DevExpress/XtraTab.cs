@@ -99,6 +99,7 @@ namespace DevExpress.XtraTab
 	public class XtraTabPage : TabPage
 		{
 		private bool pageVisible = true;
+		private XtraTabControl owner;
 
 		public bool PageVisible
 			{
@@ -114,8 +115,6 @@ namespace DevExpress.XtraTab
 					}
 				}
 			}
-
-		private XtraTabControl owner;
 
 		protected override void OnParentChanged(EventArgs e)
 			{
