@@ -22,10 +22,5 @@ namespace LorvoTix.Elephant.PokerHand.Action
 		public ActionKind Kind { get; private set; }
 
 		public PokerPhase Phase { get; private set; }
-
-		public override string ToString()
-		{
-			return Initiator + ": " + Kind;
-		}
 	}
 }

@@ -23,10 +23,5 @@ namespace LorvoTix.Elephant.PokerHand.Action
 		/// Gets whether the player put in the rest of the stack.
 		/// </summary>
 		public bool IsAllIn { get; private set; }
-
-		public override string ToString()
-		{
-			return base.ToString() + " " + Amount + (IsAllIn ? " all-in" : string.Empty);
-		}
 	}
 }

@@ -81,15 +81,5 @@ namespace LorvoTix.Elephant.Poker
 		{
 			return (int)value * 8 + (int)suit;
 		}
-
-		public static bool operator ==(Card left, Card right)
-		{
-			return left.Equals(right);
-		}
-
-		public static bool operator !=(Card left, Card right)
-		{
-			return !left.Equals(right);
-		}
 	}
 }

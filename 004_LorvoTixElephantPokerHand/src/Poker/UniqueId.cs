@@ -58,10 +58,5 @@ namespace LorvoTix.Elephant.Poker
 		{
 			return MemberwiseClone();
 		}
-
-		public override string ToString()
-		{
-			return StringRepresentation;
-		}
 	}
 }
