@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using LorvoTix.Elephant.Database;
 using LorvoTix.Elephant.Forms.Controls;
+using LorvoTix.Elephant.Forms.Controls.View;
 using LorvoTix.Elephant.Forms.PresentationModels;
 using LorvoTix.Elephant.Forms.Properties;
 using LorvoTix.Elephant.Forms.Sng;
@@ -26,9 +27,9 @@ using LorvoTix.Utility.View;
 namespace LorvoTix.Elephant.Forms
 {
     /// <summary>
-    /// The main window: the Tournament page, with the SNG overview (date filter, the overviews by
-    /// day, month and year beside the bankroll chart) and the tourney details (tourney list, tourney,
-    /// hand).
+    /// The main window: the Tournament page, with the SNG overview (its row of filter, export and
+    /// screen mode buttons, date filter, the overviews by day, month and year beside the bankroll
+    /// chart) and the tourney details (hand view buttons, tourney list, tourney, hand).
     /// </summary>
     public class MainForm : XtraForm
     {
@@ -39,6 +40,8 @@ namespace LorvoTix.Elephant.Forms
         private VersionUpdateViewModel versionUpdateViewModel;
 
         private XtraTabControl mainPages;
+        private GroupControl groupControlFilter;
+        private CheckButton checkButtonUseFilter;
         private SngDateFilterView sngDateFilterView;
         private XtraTabControl overviewTabs;
         private XtraTabPage[] periodPages;
@@ -63,6 +66,8 @@ namespace LorvoTix.Elephant.Forms
 
             dateFilterViewModel.Reload();
             sngDateFilterView.SetViewModel(dateFilterViewModel);
+            ShowFilterState();
+            dateFilterViewModel.PropertyChanged += (sender, args) => ShowFilterState();
 
             // one presentation model keeps the chosen currency tab of all three overviews
             var presentationModel = new SngOverviewByPeriodPresentationModel();
@@ -122,6 +127,22 @@ namespace LorvoTix.Elephant.Forms
             tourneyDetailViewModel.Dispose();
         }
 
+        /// <summary>
+        /// The row of filter buttons is captioned with the filter's summary, and its Use filter
+        /// button is down while the filter is enabled.
+        /// </summary>
+        private void ShowFilterState()
+        {
+            groupControlFilter.Text = dateFilterViewModel.Summary;
+            checkButtonUseFilter.Checked = dateFilterViewModel.Enabled;
+        }
+
+        private void ShowScreenMode(SngOverviewScreenMode mode)
+        {
+            overviewSplit.Tag = mode;
+            overviewSplit.PanelVisibility = mode == SngOverviewScreenMode.BankrollOnly ? SplitPanelVisibility.Panel2 : SplitPanelVisibility.Both;
+        }
+
         private void ShowTourneys()
         {
             listBoxTourneys.Items.Clear();
@@ -152,6 +173,34 @@ namespace LorvoTix.Elephant.Forms
             return page;
         }
 
+        /// <summary>
+        /// A button whose text and tool tip are the title and the content of its super tip text.
+        /// </summary>
+        private static SimpleButton Button(SimpleButton button, string name, string superTip, EventHandler click)
+        {
+            button.Name = name;
+            button.Text = superTip.Split('/')[0];
+            button.SetSuperTip(superTip);
+            button.Click += click;
+            return button;
+        }
+
+        /// <summary>
+        /// A row of buttons, left to right, as wide as their texts.
+        /// </summary>
+        private static GroupControl Row(string name, params SimpleButton[] buttons)
+        {
+            var row = new GroupControl { Name = name, Dock = DockStyle.Top, Height = 54 };
+            int left = 8;
+            foreach (SimpleButton button in buttons)
+            {
+                button.Bounds = new Rectangle(left, 20, TextRenderer.MeasureText(button.Text, button.Font).Width + 24, 26);
+                left = button.Right + 6;
+                row.Controls.Add(button);
+            }
+            return row;
+        }
+
         private void InitializeComponent()
         {
             SuspendLayout();
@@ -170,17 +219,36 @@ namespace LorvoTix.Elephant.Forms
             overviewSplit.Panel1.Controls.Add(overviewTabs);
             overviewSplit.Panel2.Controls.Add(bankrollChartControl);
 
+            checkButtonUseFilter = new CheckButton();
+            checkButtonUseFilter.CheckedChanged += (sender, e) => dateFilterViewModel.UserWantsToEnableFilter(checkButtonUseFilter.Checked);
+            groupControlFilter = Row(
+                "groupControlFilter",
+                Button(new SimpleButton(), "simpleButtonDateFilter", LocalizedMessages.SuperTip_DateFilterDropdown, (sender, e) => sngDateFilterView.Visible = !sngDateFilterView.Visible),
+                Button(checkButtonUseFilter, "checkButtonUseFilter", LocalizedMessages.SuperTip_UseFilterButton, null),
+                Button(new SimpleButton(), "simpleButtonDay", LocalizedMessages.SuperTip_DayDirectFilterButton, (sender, e) => dateFilterViewModel.UserWantsToSetRangeFilter(1, FilterDuration.Day)),
+                Button(new SimpleButton(), "simpleButtonWeek", LocalizedMessages.SuperTip_WeekDirectFilterButton, (sender, e) => dateFilterViewModel.UserWantsToSetRangeFilter(1, FilterDuration.Week)),
+                Button(new SimpleButton(), "simpleButtonMonth", LocalizedMessages.SuperTip_MonthDirectFilterButton, (sender, e) => dateFilterViewModel.UserWantsToSetRangeFilter(1, FilterDuration.Month)),
+                Button(new SimpleButton(), "simpleButtonYear", LocalizedMessages.SuperTip_YearDirectFilterButton, (sender, e) => dateFilterViewModel.UserWantsToSetRangeFilter(1, FilterDuration.Year)),
+                Button(new SimpleButton(), "simpleButtonExportGraph", LocalizedMessages.SuperTip_ExportGraphButton, (sender, e) => bankrollChartControl.ExportChart()),
+                Button(new SimpleButton(), "simpleButtonShowOnlyBankroll", LocalizedMessages.SuperTip_ShowOnlyBankrollButton, (sender, e) => ShowScreenMode(SngOverviewScreenMode.BankrollOnly)),
+                Button(new SimpleButton(), "simpleButtonShowAll", LocalizedMessages.SuperTip_ShowAllButton, (sender, e) => ShowScreenMode(SngOverviewScreenMode.SplitScreen)));
+
             listBoxTourneys = new ListBox { Name = "listBoxTourneys", Dock = DockStyle.Left, Width = 260, FormattingEnabled = true };
             listBoxTourneys.Format += OnListBoxTourneysFormat;
             listBoxTourneys.SelectedIndexChanged += OnListBoxTourneysSelectedIndexChanged;
             tourneyInfoView = new TourneyInfoView { Name = "tourneyInfoView", Dock = DockStyle.Left, Width = 320 };
             handDetailsView = new HandDetailsView { Name = "handDetailsView", Dock = DockStyle.Fill };
+            var handButtons = Row(
+                "groupControlHand",
+                Button(new SimpleButton(), "simpleButtonFormatted", LocalizedMessages.SuperTip_ShowHandDetailsFormattedButton, (sender, e) => handDetailsView.SetViewMode(SngHandDetailsMode.Formatted)),
+                Button(new SimpleButton(), "simpleButtonRaw", LocalizedMessages.SuperTip_ShowHandDetailsRawButton, (sender, e) => handDetailsView.SetViewMode(SngHandDetailsMode.Raw)),
+                Button(new SimpleButton(), "simpleButtonExportHandToForum", LocalizedMessages.SuperTip_ExportHandToForumButton, (sender, e) => tourneyDetailViewModel.UserWantsToCopyCurrentHandToClipboard()));
 
             var tournamentPages = new XtraTabControl { Name = "tournamentPages", Dock = DockStyle.Fill };
             tournamentPages.TabPages.AddRange(new[]
             {
-                Page("overviewPage", "Overview", TournamentSubPageContextId.Overview, overviewSplit, sngDateFilterView),
-                Page("detailsPage", "Details", TournamentSubPageContextId.Details, handDetailsView, tourneyInfoView, listBoxTourneys)
+                Page("overviewPage", "Overview", TournamentSubPageContextId.Overview, overviewSplit, sngDateFilterView, groupControlFilter),
+                Page("detailsPage", "Details", TournamentSubPageContextId.Details, handDetailsView, tourneyInfoView, listBoxTourneys, handButtons)
             });
             mainPages = new XtraTabControl { Name = "mainPages", Dock = DockStyle.Fill };
             mainPages.TabPages.AddRange(new[] { Page("tournamentPage", "Tournament", MainPageContextId.Tournament, tournamentPages) });

@@ -53,7 +53,7 @@ namespace LorvoTix.Tests
 
 		public static void Click(Control window, string buttonName)
 			{
-			((Button)window.Controls.Find(buttonName, true).Single()).PerformClick();
+			((IButtonControl)window.Controls.Find(buttonName, true).Single()).PerformClick();
 			}
 		}
 	}

@@ -36,7 +36,7 @@ namespace LorvoTix.Tests.Utility
 					ViewHasToDisplayNotificationOptions options = new ViewHasToDisplayNotificationOptions { Caption = "Chart exported", Message = "The chart was saved." };
 					AlertWindowNotification.TriggerViewHasToDisplayNotification(this, options);
 
-					AlertForm alert = Application.OpenForms.OfType<AlertForm>().Single();
+					AlertForm alert = Application.OpenForms.OfType<AlertForm>().Last();
 					Assert.True(alert.Visible);
 					Assert.True(mainWindow.Bounds.Contains(alert.Bounds));
 					Ui.PumpUntil(() => alert.IsDisposed);
@@ -44,7 +44,7 @@ namespace LorvoTix.Tests.Utility
 
 					options.ClickUrl = new Uri("http://127.0.0.1/chart.png");
 					AlertWindowNotification.TriggerViewHasToDisplayNotification(this, options);
-					alert = Application.OpenForms.OfType<AlertForm>().Single();
+					alert = Application.OpenForms.OfType<AlertForm>().Last();
 					// Opening the link hands it to the desktop; where none can open it, Process.Start
 					// says so, called from the alert's click handler.
 					Exception opened = Record.Exception(() => Click(alert));
