@@ -107,6 +107,9 @@ namespace LorvoTix.Anonymizer
 								destStreamWriter.Write(sourceContent);
 								destStreamWriter.Close();
 								}
+
+							// Increase counter with every file written
+							totalFileIndex++;
 							}
 						catch (Exception exc)
 							{
@@ -124,9 +127,6 @@ namespace LorvoTix.Anonymizer
 							if (null != ProcessErrorEvent)
 								ProcessErrorEvent(this, ProcessEventArgs);
 							}
-
-						// Increase counter with every file 
-						totalFileIndex++;
 						}
 
 					// update status after every folder
@@ -274,8 +274,9 @@ namespace LorvoTix.Anonymizer
 			if (!string.IsNullOrEmpty(Model.SourceFolder) && !string.IsNullOrEmpty(Model.DestFolder))
 				{
 				// Case-insensitive prefix test so the destination cannot be inside the source
-				// tree, where copies would be enumerated and processed again.
-				if (Model.DestFolder.StartsWith(Model.SourceFolder, StringComparison.CurrentCultureIgnoreCase))
+				// tree, where copies would be enumerated and processed again; both end in a
+				// separator, so a sibling whose name begins with the source's is not inside.
+				if ((Model.DestFolder.TrimEnd('\\', '/') + Path.DirectorySeparatorChar).StartsWith(Model.SourceFolder.TrimEnd('\\', '/') + Path.DirectorySeparatorChar, StringComparison.CurrentCultureIgnoreCase))
 					{
 					if (!string.IsNullOrEmpty(checkResults))
 						checkResults += Environment.NewLine;

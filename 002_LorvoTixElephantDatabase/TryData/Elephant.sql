@@ -8,7 +8,7 @@ CREATE INDEX IF NOT EXISTS TourneyTourneyId on Tourney (TourneyId);
 CREATE INDEX IF NOT EXISTS TourneyTimeOfFirstHand on Tourney (TimeOfFirstHand);
 CREATE INDEX IF NOT EXISTS HandTourneyId on Hand (TourneyId);
 BEGIN;
-INSERT INTO Tourney VALUES ('PokerStars:164320000:0:Unknown:Invalid', '164320000', 1, 1, 200, 1, 810, 1, 1, 9, 9, '2008-11-14 19:05:00', '2008-11-14 19:40:00', 2100.0, 1, 'Hero', '1:Hero
+INSERT INTO Tourney VALUES ('PokerStars:164320000:0:Unknown:Invalid', '164320000', 1, 1, 200, 1, 810, 1, 1, 9, 9, '2008-11-15 00:05:00', '2008-11-15 00:40:00', 2100.0, 1, 'Hero', '1:Hero
 2:Alice
 3:Bob
 4:Dave
@@ -28,7 +28,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220001:0:NoLimit:SitAndGo', '2008-11-14 19:05:00', 'PokerStars Hand #27853220001: Tournament #164320000, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2008/11/14 19:05:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220001:0:NoLimit:SitAndGo', '2008-11-15 00:05:00', 'PokerStars Hand #27853220001: Tournament #164320000, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2008/11/14 19:05:00 ET
 Table ''164320000 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -60,7 +60,7 @@ Hero collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164320000', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220002:0:NoLimit:SitAndGo', '2008-11-14 19:38:00', 'PokerStars Hand #27853220002: Tournament #164320000, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2008/11/14 19:38:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220002:0:NoLimit:SitAndGo', '2008-11-15 00:38:00', 'PokerStars Hand #27853220002: Tournament #164320000, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2008/11/14 19:38:00 ET
 Table ''164320000 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -77,7 +77,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164320000', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164320137:0:Unknown:Invalid', '164320137', 1, 1, 550, 1, 0, 1, 4, 9, 9, '2008-12-02 21:30:00', '2008-12-02 22:12:00', 2520.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164320137:0:Unknown:Invalid', '164320137', 1, 1, 550, 1, 0, 1, 4, 9, 9, '2008-12-03 02:30:00', '2008-12-03 03:12:00', 2520.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Dave
 4:Hero
@@ -97,7 +97,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220003:0:NoLimit:SitAndGo', '2008-12-02 21:30:00', 'PokerStars Hand #27853220003: Tournament #164320137, $4.95+$0.55 USD Hold''em No Limit - Level I (10/20) - 2008/12/02 21:30:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220003:0:NoLimit:SitAndGo', '2008-12-03 02:30:00', 'PokerStars Hand #27853220003: Tournament #164320137, $4.95+$0.55 USD Hold''em No Limit - Level I (10/20) - 2008/12/02 21:30:00 ET
 Table ''164320137 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -129,7 +129,7 @@ Alice collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164320137', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220004:0:NoLimit:SitAndGo', '2008-12-02 22:10:00', 'PokerStars Hand #27853220004: Tournament #164320137, $4.95+$0.55 USD Hold''em No Limit - Level III (25/50) - 2008/12/02 22:10:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220004:0:NoLimit:SitAndGo', '2008-12-03 03:10:00', 'PokerStars Hand #27853220004: Tournament #164320137, $4.95+$0.55 USD Hold''em No Limit - Level III (25/50) - 2008/12/02 22:10:00 ET
 Table ''164320137 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -146,7 +146,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164320137', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164320274:0:Unknown:Invalid', '164320274', 1, 1, 300, 2, 729, 2, 2, 9, 9, '2009-01-17 18:12:00', '2009-01-17 19:01:00', 2940.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164320274:0:Unknown:Invalid', '164320274', 1, 1, 300, 2, 729, 2, 2, 9, 9, '2009-01-17 23:12:00', '2009-01-18 00:01:00', 2940.0, 1, 'Hero', '1:Alice
 2:Hero
 3:Bob
 4:Dave
@@ -166,7 +166,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220005:0:NoLimit:SitAndGo', '2009-01-17 18:12:00', 'PokerStars Hand #27853220005: Tournament #164320274, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2009/01/17 18:12:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220005:0:NoLimit:SitAndGo', '2009-01-17 23:12:00', 'PokerStars Hand #27853220005: Tournament #164320274, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2009/01/17 18:12:00 ET
 Table ''164320274 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -198,7 +198,7 @@ Hero collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164320274', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220006:0:NoLimit:SitAndGo', '2009-01-17 18:59:00', 'PokerStars Hand #27853220006: Tournament #164320274, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2009/01/17 18:59:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220006:0:NoLimit:SitAndGo', '2009-01-17 23:59:00', 'PokerStars Hand #27853220006: Tournament #164320274, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2009/01/17 18:59:00 ET
 Table ''164320274 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -215,7 +215,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164320274', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164320411:0:Unknown:Invalid', '164320411', 1, 1, 200, 1, 0, 1, 7, 9, 9, '2009-01-17 20:40:00', '2009-01-17 21:36:00', 3360.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164320411:0:Unknown:Invalid', '164320411', 1, 1, 200, 1, 0, 1, 7, 9, 9, '2009-01-18 01:40:00', '2009-01-18 02:36:00', 3360.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Dave
 4:Eve
@@ -235,7 +235,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220007:0:NoLimit:SitAndGo', '2009-01-17 20:40:00', 'PokerStars Hand #27853220007: Tournament #164320411, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/01/17 20:40:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220007:0:NoLimit:SitAndGo', '2009-01-18 01:40:00', 'PokerStars Hand #27853220007: Tournament #164320411, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/01/17 20:40:00 ET
 Table ''164320411 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -267,7 +267,7 @@ Alice collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164320411', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220008:0:NoLimit:SitAndGo', '2009-01-17 21:34:00', 'PokerStars Hand #27853220008: Tournament #164320411, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/01/17 21:34:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220008:0:NoLimit:SitAndGo', '2009-01-18 02:34:00', 'PokerStars Hand #27853220008: Tournament #164320411, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/01/17 21:34:00 ET
 Table ''164320411 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -284,7 +284,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164320411', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164320548:0:Unknown:Invalid', '164320548', 1, 1, 200, 1, 324, 1, 3, 9, 9, '2009-02-03 22:01:00', '2009-02-03 23:04:00', 3780.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164320548:0:Unknown:Invalid', '164320548', 1, 1, 200, 1, 324, 1, 3, 9, 9, '2009-02-04 03:01:00', '2009-02-04 04:04:00', 3780.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Hero
 4:Dave
@@ -304,7 +304,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220009:0:NoLimit:SitAndGo', '2009-02-03 22:01:00', 'PokerStars Hand #27853220009: Tournament #164320548, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/02/03 22:01:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220009:0:NoLimit:SitAndGo', '2009-02-04 03:01:00', 'PokerStars Hand #27853220009: Tournament #164320548, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/02/03 22:01:00 ET
 Table ''164320548 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -336,7 +336,7 @@ Hero collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164320548', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220010:0:NoLimit:SitAndGo', '2009-02-03 23:02:00', 'PokerStars Hand #27853220010: Tournament #164320548, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/02/03 23:02:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220010:0:NoLimit:SitAndGo', '2009-02-04 04:02:00', 'PokerStars Hand #27853220010: Tournament #164320548, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/02/03 23:02:00 ET
 Table ''164320548 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -353,7 +353,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164320548', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164320685:0:Unknown:Invalid', '164320685', 1, 1, 300, 2, 0, 2, 9, 9, 9, '2009-03-21 16:45:00', '2009-03-21 17:55:00', 4200.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164320685:0:Unknown:Invalid', '164320685', 1, 1, 300, 2, 0, 2, 9, 9, 9, '2009-03-21 20:45:00', '2009-03-21 21:55:00', 4200.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Dave
 4:Eve
@@ -373,7 +373,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220011:0:NoLimit:SitAndGo', '2009-03-21 16:45:00', 'PokerStars Hand #27853220011: Tournament #164320685, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2009/03/21 16:45:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220011:0:NoLimit:SitAndGo', '2009-03-21 20:45:00', 'PokerStars Hand #27853220011: Tournament #164320685, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2009/03/21 16:45:00 ET
 Table ''164320685 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -405,7 +405,7 @@ Alice collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164320685', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220012:0:NoLimit:SitAndGo', '2009-03-21 17:53:00', 'PokerStars Hand #27853220012: Tournament #164320685, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2009/03/21 17:53:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220012:0:NoLimit:SitAndGo', '2009-03-21 21:53:00', 'PokerStars Hand #27853220012: Tournament #164320685, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2009/03/21 17:53:00 ET
 Table ''164320685 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -422,7 +422,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164320685', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164320822:0:Unknown:Invalid', '164320822', 1, 1, 200, 1, 810, 1, 1, 9, 9, '2009-06-01 20:15:00', '2009-06-01 20:52:00', 2220.0, 1, 'Hero', '1:Hero
+INSERT INTO Tourney VALUES ('PokerStars:164320822:0:Unknown:Invalid', '164320822', 1, 1, 200, 1, 810, 1, 1, 9, 9, '2009-06-02 00:15:00', '2009-06-02 00:52:00', 2220.0, 1, 'Hero', '1:Hero
 2:Alice
 3:Bob
 4:Dave
@@ -442,7 +442,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220013:0:NoLimit:SitAndGo', '2009-06-01 20:15:00', 'PokerStars Hand #27853220013: Tournament #164320822, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/06/01 20:15:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220013:0:NoLimit:SitAndGo', '2009-06-02 00:15:00', 'PokerStars Hand #27853220013: Tournament #164320822, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/06/01 20:15:00 ET
 Table ''164320822 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -474,7 +474,7 @@ Hero collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164320822', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220014:0:NoLimit:SitAndGo', '2009-06-01 20:50:00', 'PokerStars Hand #27853220014: Tournament #164320822, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/06/01 20:50:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220014:0:NoLimit:SitAndGo', '2009-06-02 00:50:00', 'PokerStars Hand #27853220014: Tournament #164320822, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/06/01 20:50:00 ET
 Table ''164320822 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -491,7 +491,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164320822', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164320959:0:Unknown:Invalid', '164320959', 1, 1, 200, 1, 0, 1, 5, 9, 9, '2009-06-01 21:20:00', '2009-06-01 22:04:00', 2640.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164320959:0:Unknown:Invalid', '164320959', 1, 1, 200, 1, 0, 1, 5, 9, 9, '2009-06-02 01:20:00', '2009-06-02 02:04:00', 2640.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Dave
 4:Eve
@@ -511,7 +511,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220015:0:NoLimit:SitAndGo', '2009-06-01 21:20:00', 'PokerStars Hand #27853220015: Tournament #164320959, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/06/01 21:20:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220015:0:NoLimit:SitAndGo', '2009-06-02 01:20:00', 'PokerStars Hand #27853220015: Tournament #164320959, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/06/01 21:20:00 ET
 Table ''164320959 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -543,7 +543,7 @@ Alice collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164320959', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220016:0:NoLimit:SitAndGo', '2009-06-01 22:02:00', 'PokerStars Hand #27853220016: Tournament #164320959, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/06/01 22:02:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220016:0:NoLimit:SitAndGo', '2009-06-02 02:02:00', 'PokerStars Hand #27853220016: Tournament #164320959, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/06/01 22:02:00 ET
 Table ''164320959 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -560,7 +560,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164320959', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164321096:0:Unknown:Invalid', '164321096', 1, 1, 300, 2, 0, 2, 6, 9, 9, '2009-06-02 19:00:00', '2009-06-02 19:51:00', 3060.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164321096:0:Unknown:Invalid', '164321096', 1, 1, 300, 2, 0, 2, 6, 9, 9, '2009-06-02 23:00:00', '2009-06-02 23:51:00', 3060.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Dave
 4:Eve
@@ -580,7 +580,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220017:0:NoLimit:SitAndGo', '2009-06-02 19:00:00', 'PokerStars Hand #27853220017: Tournament #164321096, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2009/06/02 19:00:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220017:0:NoLimit:SitAndGo', '2009-06-02 23:00:00', 'PokerStars Hand #27853220017: Tournament #164321096, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2009/06/02 19:00:00 ET
 Table ''164321096 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -612,7 +612,7 @@ Hero collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164321096', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220018:0:NoLimit:SitAndGo', '2009-06-02 19:49:00', 'PokerStars Hand #27853220018: Tournament #164321096, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2009/06/02 19:49:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220018:0:NoLimit:SitAndGo', '2009-06-02 23:49:00', 'PokerStars Hand #27853220018: Tournament #164321096, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2009/06/02 19:49:00 ET
 Table ''164321096 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -629,7 +629,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164321096', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164321233:0:Unknown:Invalid', '164321233', 1, 1, 550, 1, 1336, 1, 2, 9, 9, '2009-08-11 23:10:00', '2009-08-12 00:08:00', 3480.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164321233:0:Unknown:Invalid', '164321233', 1, 1, 550, 1, 1336, 1, 2, 9, 9, '2009-08-12 03:10:00', '2009-08-12 04:08:00', 3480.0, 1, 'Hero', '1:Alice
 2:Hero
 3:Bob
 4:Dave
@@ -649,7 +649,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220019:0:NoLimit:SitAndGo', '2009-08-11 23:10:00', 'PokerStars Hand #27853220019: Tournament #164321233, $4.95+$0.55 USD Hold''em No Limit - Level I (10/20) - 2009/08/11 23:10:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220019:0:NoLimit:SitAndGo', '2009-08-12 03:10:00', 'PokerStars Hand #27853220019: Tournament #164321233, $4.95+$0.55 USD Hold''em No Limit - Level I (10/20) - 2009/08/11 23:10:00 ET
 Table ''164321233 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -681,7 +681,7 @@ Alice collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164321233', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220020:0:NoLimit:SitAndGo', '2009-08-12 00:06:00', 'PokerStars Hand #27853220020: Tournament #164321233, $4.95+$0.55 USD Hold''em No Limit - Level III (25/50) - 2009/08/12 00:06:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220020:0:NoLimit:SitAndGo', '2009-08-12 04:06:00', 'PokerStars Hand #27853220020: Tournament #164321233, $4.95+$0.55 USD Hold''em No Limit - Level III (25/50) - 2009/08/12 00:06:00 ET
 Table ''164321233 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -698,7 +698,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164321233', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164321370:0:Unknown:Invalid', '164321370', 1, 1, 200, 1, 0, 1, 8, 9, 9, '2009-10-05 18:30:00', '2009-10-05 19:35:00', 3900.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164321370:0:Unknown:Invalid', '164321370', 1, 1, 200, 1, 0, 1, 8, 9, 9, '2009-10-05 22:30:00', '2009-10-05 23:35:00', 3900.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Dave
 4:Eve
@@ -718,7 +718,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220021:0:NoLimit:SitAndGo', '2009-10-05 18:30:00', 'PokerStars Hand #27853220021: Tournament #164321370, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/10/05 18:30:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220021:0:NoLimit:SitAndGo', '2009-10-05 22:30:00', 'PokerStars Hand #27853220021: Tournament #164321370, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2009/10/05 18:30:00 ET
 Table ''164321370 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -750,7 +750,7 @@ Hero collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164321370', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220022:0:NoLimit:SitAndGo', '2009-10-05 19:33:00', 'PokerStars Hand #27853220022: Tournament #164321370, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/10/05 19:33:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220022:0:NoLimit:SitAndGo', '2009-10-05 23:33:00', 'PokerStars Hand #27853220022: Tournament #164321370, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2009/10/05 19:33:00 ET
 Table ''164321370 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -767,7 +767,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164321370', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164321507:0:Unknown:Invalid', '164321507', 1, 1, 300, 2, 486, 2, 3, 9, 9, '2009-12-24 15:00:00', '2009-12-24 16:12:00', 4320.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164321507:0:Unknown:Invalid', '164321507', 1, 1, 300, 2, 486, 2, 3, 9, 9, '2009-12-24 20:00:00', '2009-12-24 21:12:00', 4320.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Hero
 4:Dave
@@ -787,7 +787,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220023:0:NoLimit:SitAndGo', '2009-12-24 15:00:00', 'PokerStars Hand #27853220023: Tournament #164321507, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2009/12/24 15:00:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220023:0:NoLimit:SitAndGo', '2009-12-24 20:00:00', 'PokerStars Hand #27853220023: Tournament #164321507, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2009/12/24 15:00:00 ET
 Table ''164321507 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -819,7 +819,7 @@ Alice collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164321507', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220024:0:NoLimit:SitAndGo', '2009-12-24 16:10:00', 'PokerStars Hand #27853220024: Tournament #164321507, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2009/12/24 16:10:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220024:0:NoLimit:SitAndGo', '2009-12-24 21:10:00', 'PokerStars Hand #27853220024: Tournament #164321507, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2009/12/24 16:10:00 ET
 Table ''164321507 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -836,7 +836,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164321507', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164321644:0:Unknown:Invalid', '164321644', 1, 1, 200, 1, 810, 1, 1, 9, 9, '2010-01-09 20:00:00', '2010-01-09 20:39:00', 2340.0, 1, 'Hero', '1:Hero
+INSERT INTO Tourney VALUES ('PokerStars:164321644:0:Unknown:Invalid', '164321644', 1, 1, 200, 1, 810, 1, 1, 9, 9, '2010-01-10 01:00:00', '2010-01-10 01:39:00', 2340.0, 1, 'Hero', '1:Hero
 2:Alice
 3:Bob
 4:Dave
@@ -856,7 +856,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220025:0:NoLimit:SitAndGo', '2010-01-09 20:00:00', 'PokerStars Hand #27853220025: Tournament #164321644, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2010/01/09 20:00:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220025:0:NoLimit:SitAndGo', '2010-01-10 01:00:00', 'PokerStars Hand #27853220025: Tournament #164321644, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2010/01/09 20:00:00 ET
 Table ''164321644 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -888,7 +888,7 @@ Hero collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164321644', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220026:0:NoLimit:SitAndGo', '2010-01-09 20:37:00', 'PokerStars Hand #27853220026: Tournament #164321644, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2010/01/09 20:37:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220026:0:NoLimit:SitAndGo', '2010-01-10 01:37:00', 'PokerStars Hand #27853220026: Tournament #164321644, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2010/01/09 20:37:00 ET
 Table ''164321644 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -905,7 +905,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164321644', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164321781:0:Unknown:Invalid', '164321781', 1, 1, 550, 1, 0, 1, 4, 9, 9, '2010-01-10 21:45:00', '2010-01-10 22:31:00', 2760.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164321781:0:Unknown:Invalid', '164321781', 1, 1, 550, 1, 0, 1, 4, 9, 9, '2010-01-11 02:45:00', '2010-01-11 03:31:00', 2760.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Dave
 4:Hero
@@ -925,7 +925,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220027:0:NoLimit:SitAndGo', '2010-01-10 21:45:00', 'PokerStars Hand #27853220027: Tournament #164321781, $4.95+$0.55 USD Hold''em No Limit - Level I (10/20) - 2010/01/10 21:45:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220027:0:NoLimit:SitAndGo', '2010-01-11 02:45:00', 'PokerStars Hand #27853220027: Tournament #164321781, $4.95+$0.55 USD Hold''em No Limit - Level I (10/20) - 2010/01/10 21:45:00 ET
 Table ''164321781 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -957,7 +957,7 @@ Alice collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164321781', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220028:0:NoLimit:SitAndGo', '2010-01-10 22:29:00', 'PokerStars Hand #27853220028: Tournament #164321781, $4.95+$0.55 USD Hold''em No Limit - Level III (25/50) - 2010/01/10 22:29:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220028:0:NoLimit:SitAndGo', '2010-01-11 03:29:00', 'PokerStars Hand #27853220028: Tournament #164321781, $4.95+$0.55 USD Hold''em No Limit - Level III (25/50) - 2010/01/10 22:29:00 ET
 Table ''164321781 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -974,7 +974,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164321781', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164321918:0:Unknown:Invalid', '164321918', 1, 1, 300, 2, 729, 2, 2, 9, 9, '2010-02-14 19:30:00', '2010-02-14 20:23:00', 3180.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164321918:0:Unknown:Invalid', '164321918', 1, 1, 300, 2, 729, 2, 2, 9, 9, '2010-02-15 00:30:00', '2010-02-15 01:23:00', 3180.0, 1, 'Hero', '1:Alice
 2:Hero
 3:Bob
 4:Dave
@@ -994,7 +994,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220029:0:NoLimit:SitAndGo', '2010-02-14 19:30:00', 'PokerStars Hand #27853220029: Tournament #164321918, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2010/02/14 19:30:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220029:0:NoLimit:SitAndGo', '2010-02-15 00:30:00', 'PokerStars Hand #27853220029: Tournament #164321918, €2.70+€0.30 EUR Hold''em No Limit - Level I (10/20) - 2010/02/14 19:30:00 ET
 Table ''164321918 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -1026,7 +1026,7 @@ Hero collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164321918', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220030:0:NoLimit:SitAndGo', '2010-02-14 20:21:00', 'PokerStars Hand #27853220030: Tournament #164321918, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2010/02/14 20:21:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220030:0:NoLimit:SitAndGo', '2010-02-15 01:21:00', 'PokerStars Hand #27853220030: Tournament #164321918, €2.70+€0.30 EUR Hold''em No Limit - Level III (25/50) - 2010/02/14 20:21:00 ET
 Table ''164321918 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)
@@ -1043,7 +1043,7 @@ Hero collected 125 from pot
 *** SUMMARY ***
 Total pot 125 | Rake 0
 ', '164321918', 'Hero');
-INSERT INTO Tourney VALUES ('PokerStars:164322055:0:Unknown:Invalid', '164322055', 1, 1, 200, 1, 0, 1, 5, 9, 9, '2010-02-14 22:05:00', '2010-02-14 23:05:00', 3600.0, 1, 'Hero', '1:Alice
+INSERT INTO Tourney VALUES ('PokerStars:164322055:0:Unknown:Invalid', '164322055', 1, 1, 200, 1, 0, 1, 5, 9, 9, '2010-02-15 03:05:00', '2010-02-15 04:05:00', 3600.0, 1, 'Hero', '1:Alice
 2:Bob
 3:Dave
 4:Eve
@@ -1063,7 +1063,7 @@ Gina
 Hugo
 Ines
 ');
-INSERT INTO Hand VALUES ('PokerStars:27853220031:0:NoLimit:SitAndGo', '2010-02-14 22:05:00', 'PokerStars Hand #27853220031: Tournament #164322055, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2010/02/14 22:05:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220031:0:NoLimit:SitAndGo', '2010-02-15 03:05:00', 'PokerStars Hand #27853220031: Tournament #164322055, $1.80+$0.20 USD Hold''em No Limit - Level I (10/20) - 2010/02/14 22:05:00 ET
 Table ''164322055 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1500 in chips)
 Seat 2: Bob (1500 in chips)
@@ -1095,7 +1095,7 @@ Alice collected 490 from pot
 Total pot 490 | Rake 0
 Board [2c 7d Jh Qs 3c]
 ', '164322055', 'Hero');
-INSERT INTO Hand VALUES ('PokerStars:27853220032:0:NoLimit:SitAndGo', '2010-02-14 23:03:00', 'PokerStars Hand #27853220032: Tournament #164322055, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2010/02/14 23:03:00 ET
+INSERT INTO Hand VALUES ('PokerStars:27853220032:0:NoLimit:SitAndGo', '2010-02-15 04:03:00', 'PokerStars Hand #27853220032: Tournament #164322055, $1.80+$0.20 USD Hold''em No Limit - Level III (25/50) - 2010/02/14 23:03:00 ET
 Table ''164322055 1'' 9-max Seat #1 is the button
 Seat 1: Alice (1320 in chips)
 Seat 3: Hero (2010 in chips)

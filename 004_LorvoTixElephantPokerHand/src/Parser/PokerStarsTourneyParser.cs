@@ -18,6 +18,11 @@ namespace LorvoTix.Elephant.Parser
 	/// </summary>
 	public class PokerStarsTourneyParser : IHandParser
 	{
+		/// <summary>
+		/// The time zone of the room's clock, under its Windows or its IANA id.
+		/// </summary>
+		private static readonly TimeZoneInfo EasternTime = TimeZoneInfo.GetSystemTimeZones().First(zone => zone.Id == "Eastern Standard Time" || zone.Id == "America/New_York");
+
 		private static readonly Regex Header = new Regex(
 			@"^PokerStars\ (Hand|Game)\ \#(?<hand>\d+):\s+Tournament\ \#(?<tourney>\d+),\ (?<buyIn>.+?)\ (?<flavour>Hold'em|Omaha)\ (?<limit>No\ Limit|Pot\ Limit|Limit)
 			\ -\ (.*?,\ )?Level\ (?<level>[IVXLCDM]+)\ \((?<small>[\d.]+)/(?<big>[\d.]+)\)\ -\ (?<date>\d{4}/\d{2}/\d{2}\ \d{1,2}:\d{2}:\d{2})",
@@ -51,15 +56,24 @@ namespace LorvoTix.Elephant.Parser
 				throw new ArgumentException("Only a Hand can be parsed.", "hand");
 			}
 
-			// cleared first: the hand's own getters would parse again while it is filled
+			// cleared first: the hand's own getters would parse again while it is filled; a text that
+			// is refused stays to be parsed, so every read refuses it
 			target.NeedsReparse = false;
-			Fill(target, target.HandHistory.Replace("\r", string.Empty).Split('\n').Select(line => line.Trim()).Where(line => line.Length > 0).ToList());
+			try
+			{
+				Fill(target, target.HandHistory.Replace("\r", string.Empty).Split('\n').Select(line => line.Trim()).Where(line => line.Length > 0).ToList());
+			}
+			catch (FormatException)
+			{
+				target.NeedsReparse = true;
+				throw;
+			}
 		}
 
 		private static void Fill(Hand hand, IList<string> lines)
 		{
 			Match header = Header.Match(lines[0]);
-			Match table = Table.Match(lines[1]);
+			Match table = Table.Match(lines.Count > 1 ? lines[1] : string.Empty);
 			if (!header.Success || !table.Success)
 			{
 				throw new FormatException("Not a PokerStars tournament hand: " + lines[0]);
@@ -83,8 +97,8 @@ namespace LorvoTix.Elephant.Parser
 			hand.HandCurrency = buyIn.Contains("$") || buyIn.Contains("USD") ? Currency.Dollar : buyIn.Contains("€") || buyIn.Contains("EUR") ? Currency.Euro : Currency.None;
 			hand.ActionCurrency = Currency.None;
 			hand.TourneyId = header.Groups["tourney"].Value;
-			// the clock of the room, as written in the text
-			hand.PlayDate = DateTime.ParseExact(header.Groups["date"].Value, "yyyy/MM/dd H:mm:ss", CultureInfo.InvariantCulture);
+			// the clock of the room, US Eastern time as written in the text, kept as UTC
+			hand.PlayDate = TimeZoneInfo.ConvertTimeToUtc(DateTime.ParseExact(header.Groups["date"].Value, "yyyy/MM/dd H:mm:ss", CultureInfo.InvariantCulture), EasternTime);
 
 			hand.TableName = table.Groups["name"].Value;
 			string[] tableName = hand.TableName.Split(' ');
@@ -99,6 +113,11 @@ namespace LorvoTix.Elephant.Parser
 			for (Match seat; line < lines.Count && (seat = Seat.Match(lines[line])).Success; line++)
 			{
 				seats.Add(seat);
+			}
+
+			if (seats.Count == 0)
+			{
+				throw new FormatException("No readable seats in the PokerStars tournament hand: " + lines[0]);
 			}
 
 			AddPlayers(hand, seats, int.Parse(table.Groups["button"].Value, CultureInfo.InvariantCulture), lines.Skip(line).ToList());

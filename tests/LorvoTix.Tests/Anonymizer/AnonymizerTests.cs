@@ -130,6 +130,23 @@ namespace LorvoTix.Tests.Anonymizer
 			}
 
 		[Fact]
+		public void ADestinationBesideTheSourceIsTakenAndOnlyWrittenFilesAreCounted()
+			{
+			// source .../src and destination .../src2, whose name begins with the source's
+			string sourceFolder = Directory.CreateDirectory(Path.Combine(source.Path, "src")).FullName;
+			string beside = Directory.CreateDirectory(sourceFolder + "2").FullName;
+			File.WriteAllText(Path.Combine(sourceFolder, "a.txt"), "Hero1");
+			Directory.CreateDirectory(Path.Combine(sourceFolder, "sub"));
+			File.WriteAllText(Path.Combine(sourceFolder, "sub", "b.txt"), "Hero1");
+			Directory.CreateDirectory(Path.Combine(beside, "a.txt"));
+
+			ProgressStatsEventArgs stats = Run(new ViewModel(CreateModel(sourceFolder, beside, "Hero1", "Anon")));
+
+			Assert.NotNull(stats.Error);
+			Assert.Equal(Directory.GetFiles(beside, "*", SearchOption.AllDirectories).Length, stats.FilesProcessed);
+			}
+
+		[Fact]
 		public void ModelValuesSurviveSaveAndReload()
 			{
 			Model saved = CreateModel(source.Path, dest.Path, "Hero1", "Anon");

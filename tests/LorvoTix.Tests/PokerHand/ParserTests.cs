@@ -46,7 +46,7 @@ namespace LorvoTix.Tests.PokerHand
 			Assert.Equal(new object[] { Limit.NoLimit, TourneyKind.SitAndGo, PokerFlavour.Holdem, 1, 1000L, 2000L },
 				new object[] { hand.GameType.Limit, hand.GameType.TourneyKind, hand.GameType.PokerFlavour, hand.GameType.BlindLevel.Level, hand.GameType.BlindLevel.SmallBlind, hand.GameType.BlindLevel.BigBlind });
 			Assert.Equal(Currency.Dollar, hand.HandCurrency);
-			Assert.Equal(new DateTime(2009, 6, 1, 20, 15, 0), hand.PlayDate);
+			Assert.Equal(new DateTime(2009, 6, 2, 0, 15, 0), hand.PlayDate);
 			Assert.Equal(9, hand.TableSize);
 
 			Assert.Equal("Hero", hand.Hero);
@@ -68,6 +68,22 @@ namespace LorvoTix.Tests.PokerHand
 			Assert.Equal(HandValueKind.ThreeOfAKind, hand.ShowdownHands.Single(value => value.PlayerName == "Alice").Kind);
 			Assert.Equal("Ah Kd Qs Jh 7d", hand.ShowdownHands.Single(value => value.PlayerName == "Hero").Cards.ToString());
 			Assert.False(hand.NeedsReparse);
+		}
+
+		[Fact]
+		public void TheRoomsEasternTimeBecomesUtcAndTextsWithoutSeatsAreRefused()
+		{
+			string[] lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PokerHand", "HandHistories", "Showdown.txt"));
+			string winter = lines[0].Replace("2009/06/01 20:15:00", "2008/11/14 19:05:00");
+			Hand hand = new Hand(ParserFactory.Instance, WinningHandEvaluatorFactory.Instance) { HandHistory = string.Join("\n", new[] { winter }.Concat(lines.Skip(1))) };
+			Assert.NotEmpty(hand.Players);
+			Assert.Equal(new DateTime(2008, 11, 15, 0, 5, 0), hand.PlayDate);
+
+			Hand headerOnly = new Hand(ParserFactory.Instance, WinningHandEvaluatorFactory.Instance) { HandHistory = winter };
+			Assert.Throws<FormatException>(() => headerOnly.Players.Count());
+			Assert.Throws<FormatException>(() => headerOnly.Players.Count());
+			Hand unreadableStacks = new Hand(ParserFactory.Instance, WinningHandEvaluatorFactory.Instance) { HandHistory = string.Join("\n", lines).Replace(" in chips", ",000 in chips") };
+			Assert.Throws<FormatException>(() => unreadableStacks.Players.Count());
 		}
 
 		[Fact]
