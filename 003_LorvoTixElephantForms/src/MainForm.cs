@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
@@ -35,6 +36,7 @@ namespace LorvoTix.Elephant.Forms
     {
         private readonly SngDateFilterViewModel dateFilterViewModel = new SngDateFilterViewModel();
         private readonly TourneyDetailViewModel tourneyDetailViewModel = new TourneyDetailViewModel();
+        private readonly List<IOutdatedViewModel> databaseViewModels = new List<IOutdatedViewModel>();
         private DatabaseErrorEventHandler databaseErrorEventHandler;
         private EventHandler<ViewHasToDisplayNotificationEventArgs> showAlert;
         private VersionUpdateViewModel versionUpdateViewModel;
@@ -60,10 +62,20 @@ namespace LorvoTix.Elephant.Forms
         {
             base.OnLoad(e);
 
-            databaseErrorEventHandler = new DatabaseErrorEventHandler(this, new DatabaseManagementDialog(this));
+            tourneyDetailViewModel.PropertyChanged += (sender, args) =>
+            {
+                if (args.PropertyName == "AllTourneys")
+                {
+                    BeginInvoke(new Action(ShowTourneys));
+                }
+            };
+            var databaseManagementDialog = new DatabaseManagementDialog(this);
+            databaseManagementDialog.FormClosed += OnDatabaseManagementDialogClosed;
+            databaseErrorEventHandler = new DatabaseErrorEventHandler(this, databaseManagementDialog);
             showAlert = (sender, args) => DevXPressAlertWindow.Show(this, args);
             AlertWindowNotification.ViewHasToDisplayNotification += showAlert;
 
+            databaseViewModels.Add(tourneyDetailViewModel);
             dateFilterViewModel.Reload();
             sngDateFilterView.SetViewModel(dateFilterViewModel);
             ShowFilterState();
@@ -77,7 +89,9 @@ namespace LorvoTix.Elephant.Forms
             {
                 var periodType = (AnalysisTypeByPeriod)page.Tag;
                 var control = (SngOverviewByPeriodControl)page.Controls[0];
-                control.AssignViewModel(new OverviewByPeriodViewModel(dateFilterViewModel, periodType, model, summary), periodType, dateFilterViewModel, summary);
+                var viewModel = new OverviewByPeriodViewModel(dateFilterViewModel, periodType, model, summary);
+                databaseViewModels.Add(viewModel);
+                control.AssignViewModel(viewModel, periodType, dateFilterViewModel, summary);
                 control.AssignPresentationModel(presentationModel);
             }
 
@@ -88,15 +102,10 @@ namespace LorvoTix.Elephant.Forms
                 SeriesDataMember = "Currency",
                 ArgumentScaleType = ScaleType.Numerical
             });
-            bankrollChartControl.AssignViewModel(new OverviewBankrollViewModel(dateFilterViewModel), dateFilterViewModel);
+            var bankrollViewModel = new OverviewBankrollViewModel(dateFilterViewModel);
+            databaseViewModels.Add(bankrollViewModel);
+            bankrollChartControl.AssignViewModel(bankrollViewModel, dateFilterViewModel);
 
-            tourneyDetailViewModel.PropertyChanged += (sender, args) =>
-            {
-                if (args.PropertyName == "AllTourneys")
-                {
-                    BeginInvoke(new Action(ShowTourneys));
-                }
-            };
             tourneyInfoView.SetViewModel(tourneyDetailViewModel);
             handDetailsView.SetViewModel(tourneyDetailViewModel);
 
@@ -125,6 +134,19 @@ namespace LorvoTix.Elephant.Forms
             AlertWindowNotification.ViewHasToDisplayNotification -= showAlert;
             databaseErrorEventHandler.Dispose();
             tourneyDetailViewModel.Dispose();
+        }
+
+        /// <summary>
+        /// Once the database dialog has switched to a working file, the views that read the
+        /// database load again from it.
+        /// </summary>
+        private void OnDatabaseManagementDialogClosed(object sender, FormClosedEventArgs e)
+        {
+            if (((Form)sender).DialogResult == DialogResult.OK)
+            {
+                databaseViewModels.ForEach(viewModel => viewModel.IsModelOutdated = true);
+                tourneyDetailViewModel.AppWantsToRetrieveAllTourneysAsync();
+            }
         }
 
         /// <summary>

@@ -93,7 +93,8 @@ namespace LorvoTix.Elephant.Forms.Sng
 
         /// <summary>
         /// Loads the tourneys of the filter; when the database fails, the error has gone to
-        /// RepositoryEvents and the overview is empty.
+        /// RepositoryEvents and the overview keeps what it showed (rows that the database dialog
+        /// has loaded meanwhile from a working file, or none).
         /// </summary>
         protected override void RefreshModel()
         {
@@ -107,7 +108,7 @@ namespace LorvoTix.Elephant.Forms.Sng
                 }
                 catch (Exception)
                 {
-                    tourneys = new Tourney[0];
+                    return;
                 }
 
                 model.SetSngOverviewStatsPeriodCollection(periodType, TourneyOverviewStatsPeriod.Calculate(tourneys, periodType));

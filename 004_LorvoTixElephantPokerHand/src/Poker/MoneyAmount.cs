@@ -4,9 +4,9 @@ using System.Globalization;
 namespace LorvoTix.Elephant.Poker
 {
 	/// <summary>
-	/// An amount of money in cents (hundredths of the currency).
+	/// An amount of money in cents (hundredths of the currency); amounts order by their size.
 	/// </summary>
-	public struct MoneyAmount
+	public struct MoneyAmount : IComparable
 	{
 		public MoneyAmount(Currency currency, long amount) : this()
 		{
@@ -17,6 +17,11 @@ namespace LorvoTix.Elephant.Poker
 		public long Amount { get; set; }
 
 		public Currency Currency { get; set; }
+
+		public int CompareTo(object obj)
+		{
+			return Amount.CompareTo(((MoneyAmount)obj).Amount);
+		}
 
 		/// <summary>
 		/// Adds two amounts of one currency.
