@@ -17,13 +17,7 @@ namespace DevExpress.Utils
 
 	public enum ToolTipIconType
 		{
-		None,
-		Application,
-		Error,
-		Exclamation,
-		Information,
-		Question,
-		Warning
+		None
 		}
 
 	/// <summary>

@@ -19,7 +19,6 @@ namespace DevExpress.XtraCharts.Printing
 	public enum PrintSizeMode
 		{
 		None,
-		Stretch,
 		Zoom
 		}
 	}
@@ -28,9 +27,7 @@ namespace DevExpress.XtraCharts
 	{
 	public enum ScaleType
 		{
-		Numerical,
-		Qualitative,
-		DateTime
+		Numerical
 		}
 
 	public enum SeriesPointKey
@@ -51,27 +48,17 @@ namespace DevExpress.XtraCharts
 	/// </summary>
 	public enum AxisAlignment
 		{
-		Near,
-		Far,
-		Zero
+		Near
 		}
 
 	public enum LegendAlignmentHorizontal
 		{
-		LeftOutside,
-		Left,
-		Center,
-		Right,
-		RightOutside
+		Left
 		}
 
 	public enum LegendAlignmentVertical
 		{
-		TopOutside,
-		Top,
-		Center,
-		Bottom,
-		BottomOutside
+		Top
 		}
 
 	/// <summary>
@@ -146,8 +133,6 @@ namespace DevExpress.XtraCharts
 		{
 		public Legend()
 			{
-			AlignmentHorizontal = LegendAlignmentHorizontal.RightOutside;
-			AlignmentVertical = LegendAlignmentVertical.Top;
 			Border = new RectangularBorder();
 			Shadow = new Shadow();
 			}
@@ -787,27 +772,11 @@ namespace DevExpress.XtraCharts
 			foreach (ConstantLine line in diagram.AxisY.ConstantLines.Where(line => line.ShowInLegend))
 				entries.Add(new KeyValuePair<string, Color>(line.LegendText ?? string.Empty, line.Color));
 
-			// The legend is cut off the chart area when it lies outside the plot.
+			// The legend lies at the top left of the plot.
 			int lineHeight = Font.Height + 4;
 			int legendWidth = 24 + 8 + (int)Math.Ceiling(entries.Max(entry => graphics.MeasureString(entry.Key, Font).Width));
 			int legendHeight = entries.Count * lineHeight + 8;
-			LegendAlignmentHorizontal horizontal = Legend.AlignmentHorizontal;
-			LegendAlignmentVertical vertical = Legend.AlignmentVertical;
-			bool outsideH = LegendAlignmentHorizontal.LeftOutside == horizontal || LegendAlignmentHorizontal.RightOutside == horizontal;
-			bool outsideV = !outsideH && (LegendAlignmentVertical.TopOutside == vertical || LegendAlignmentVertical.BottomOutside == vertical);
 			Rectangle area = Rectangle.Inflate(bounds, -Gap, -Gap);
-			if (outsideH)
-				{
-				area.Width -= legendWidth + Gap;
-				if (LegendAlignmentHorizontal.LeftOutside == horizontal)
-					area.X += legendWidth + Gap;
-				}
-			else if (outsideV)
-				{
-				area.Height -= legendHeight + Gap;
-				if (LegendAlignmentVertical.TopOutside == vertical)
-					area.Y += legendHeight + Gap;
-				}
 
 			SwiftPlotDiagramAxis axisX = diagram.AxisX;
 			SwiftPlotDiagramAxis axisY = diagram.AxisY;
@@ -832,8 +801,7 @@ namespace DevExpress.XtraCharts
 			int ySpace = yTitleSpace + (int)Math.Ceiling(yLabelWidth) + 6;
 			int xSpace = axisX.Label.Font.Height + 6 + (titleX ? axisX.Title.Font.Height + 4 : 0);
 			int top = axisY.Label.Font.Height / 2;
-			bool far = AxisAlignment.Far == axisY.Alignment;
-			Rectangle plot = new Rectangle(area.X + (far ? 0 : ySpace), area.Y + top, area.Width - ySpace, area.Height - xSpace - top);
+			Rectangle plot = new Rectangle(area.X + ySpace, area.Y + top, area.Width - ySpace, area.Height - xSpace - top);
 			if (plot.Width < 20 || plot.Height < 20)
 				{
 				DrawCentred(graphics, SmallChartText.Text, bounds);
@@ -847,7 +815,7 @@ namespace DevExpress.XtraCharts
 
 			using (Brush text = new SolidBrush(ForeColor))
 			using (StringFormat centre = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
-			using (StringFormat side = new StringFormat { Alignment = far ? StringAlignment.Near : StringAlignment.Far, LineAlignment = StringAlignment.Center })
+			using (StringFormat side = new StringFormat { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Center })
 				{
 				// Value axis: grid lines and numbers.
 				float labelHeight = axisY.Label.Font.Height;
@@ -855,7 +823,7 @@ namespace DevExpress.XtraCharts
 					{
 					float y = toY(tick);
 					graphics.DrawLine(Pens.Gainsboro, plot.Left, y, plot.Right, y);
-					float x = far ? plot.Right + 4 : plot.Left - 4 - yLabelWidth;
+					float x = plot.Left - 4 - yLabelWidth;
 					graphics.DrawString(tick.ToString(CultureInfo.CurrentCulture), axisY.Label.Font, text, new RectangleF(x, y - labelHeight / 2, yLabelWidth + 1, labelHeight), side);
 					}
 
@@ -875,7 +843,7 @@ namespace DevExpress.XtraCharts
 				if (titleY)
 					{
 					GraphicsState state = graphics.Save();
-					graphics.TranslateTransform(far ? area.Right - yTitleSpace / 2f : area.Left + yTitleSpace / 2f, plot.Top + plot.Height / 2f);
+					graphics.TranslateTransform(area.Left + yTitleSpace / 2f, plot.Top + plot.Height / 2f);
 					graphics.RotateTransform(-90);
 					graphics.DrawString(axisY.Title.Text, axisY.Title.Font, text, new RectangleF(-plot.Height / 2f, -yTitleSpace / 2f, plot.Height, yTitleSpace), centre);
 					graphics.Restore(state);
@@ -904,29 +872,7 @@ namespace DevExpress.XtraCharts
 			graphics.Restore(unclipped);
 
 			// Legend.
-			int legendX, legendY;
-			if (LegendAlignmentHorizontal.LeftOutside == horizontal)
-				legendX = bounds.Left + Gap;
-			else if (LegendAlignmentHorizontal.RightOutside == horizontal)
-				legendX = bounds.Right - Gap - legendWidth;
-			else if (LegendAlignmentHorizontal.Left == horizontal)
-				legendX = plot.Left + Gap;
-			else if (LegendAlignmentHorizontal.Center == horizontal)
-				legendX = plot.Left + (plot.Width - legendWidth) / 2;
-			else
-				legendX = plot.Right - Gap - legendWidth;
-			if (outsideV && LegendAlignmentVertical.TopOutside == vertical)
-				legendY = bounds.Top + Gap;
-			else if (outsideV)
-				legendY = bounds.Bottom - Gap - legendHeight;
-			else if (LegendAlignmentVertical.TopOutside == vertical || LegendAlignmentVertical.Top == vertical)
-				legendY = plot.Top + (outsideH ? 0 : Gap);
-			else if (LegendAlignmentVertical.Center == vertical)
-				legendY = plot.Top + (plot.Height - legendHeight) / 2;
-			else
-				legendY = plot.Bottom - legendHeight - (outsideH ? 0 : Gap);
-
-			Rectangle box = new Rectangle(legendX, legendY, legendWidth, legendHeight);
+			Rectangle box = new Rectangle(plot.Left + Gap, plot.Top + Gap, legendWidth, legendHeight);
 			if (Legend.Shadow.Visible)
 				using (Brush shadow = new SolidBrush(Color.FromArgb(64, Color.Black)))
 					graphics.FillRectangle(shadow, box.X + 3, box.Y + 3, box.Width, box.Height);

@@ -112,10 +112,6 @@ namespace DevExpress.Data
 	public enum SummaryItemType
 		{
 		Sum,
-		Min,
-		Max,
-		Count,
-		Average,
 		Custom,
 		None
 		}
@@ -460,7 +456,7 @@ namespace DevExpress.XtraGrid
 		/// <summary>
 		/// The value computed when the view last read its data.
 		/// </summary>
-		public object SummaryValue { get; internal set; }
+		internal object SummaryValue { get; set; }
 
 		public GridColumn Column { get; private set; }
 		}
@@ -584,7 +580,6 @@ namespace DevExpress.XtraGrid.Views.Base
 	public enum ShowFilterPanelMode
 		{
 		Default,
-		ShowAlways,
 		Never
 		}
 
@@ -819,14 +814,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 			}
 
 		/// <summary>
-		/// A cell's value as the column's display format shows it.
-		/// </summary>
-		public string GetRowCellDisplayText(int rowHandle, GridColumn column)
-			{
-			return column.DisplayFormat.GetDisplayText(GetRowCellValue(rowHandle, column));
-			}
-
-		/// <summary>
 		/// Writes every column's place, visibility and width, and its sort where the options ask for
 		/// the data settings.
 		/// </summary>
@@ -925,14 +912,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 				{
 				case SummaryItemType.Sum:
 					return numbers.Sum();
-				case SummaryItemType.Min:
-					return 0 == numbers.Count ? null : (object)numbers.Min();
-				case SummaryItemType.Max:
-					return 0 == numbers.Count ? null : (object)numbers.Max();
-				case SummaryItemType.Average:
-					return 0 == numbers.Count ? null : (object)numbers.Average();
-				case SummaryItemType.Count:
-					return RowCount;
 				case SummaryItemType.Custom:
 					CustomSummaryEventArgs e = new CustomSummaryEventArgs(column.SummaryItem);
 					CustomSummaryCalculate?.Invoke(this, e);

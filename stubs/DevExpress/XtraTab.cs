@@ -128,11 +128,8 @@ namespace DevExpress.XtraTab
 		{
 		public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
 			{
-			PrevPage = prevPage;
 			Page = page;
 			}
-
-		public XtraTabPage PrevPage { get; private set; }
 
 		public XtraTabPage Page { get; private set; }
 		}

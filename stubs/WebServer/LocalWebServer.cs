@@ -36,7 +36,7 @@ namespace LorvoTix.Stubs
 
 		public Uri Address { get; private set; }
 
-		public string FeedFile { get; set; }
+		public string FeedFile { get; private set; }
 
 		public Uri FeedUrl
 			{

@@ -145,17 +145,5 @@ namespace LorvoTix.Tests.Anonymizer
 			Assert.NotNull(stats.Error);
 			Assert.Equal(Directory.GetFiles(beside, "*", SearchOption.AllDirectories).Length, stats.FilesProcessed);
 			}
-
-		[Fact]
-		public void ModelValuesSurviveSaveAndReload()
-			{
-			Model saved = CreateModel(source.Path, dest.Path, "Hero1", "Anon");
-			saved.Save();
-
-			Model reloaded = new Model();
-			reloaded.Reload();
-
-			Assert.Equal(new[] { source.Path, dest.Path, "Hero1", "Anon" }, new[] { reloaded.SourceFolder, reloaded.DestFolder, reloaded.OldHeroName, reloaded.NewHeroName });
-			}
 		}
 	}

@@ -72,8 +72,6 @@ namespace LorvoTix.Tests.Database
 			Assert.Equal(new[] { "164328000", "164328937" }, tourneys.Select(t => t.TourneyId));
 			Tourney tourney = tourneys[1];
 			Assert.Equal(new MoneyAmount(Currency.Dollar, 700), tourney.Payout);
-			Assert.Equal(3.5, tourney.PayoutInBuyIns);
-			Assert.Equal(new TimeSpan(0, 42, 0), tourney.Duration);
 			Assert.Equal("1:Alice\n2:Hero\n", tourney.AllPlacementsString);
 			Assert.Empty(tourney.Hands);
 

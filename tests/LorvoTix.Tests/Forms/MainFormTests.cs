@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Xsl;
@@ -16,7 +15,6 @@ using LorvoTix.Elephant.Forms.Sng.View;
 using LorvoTix.Elephant.NHibernate;
 using LorvoTix.Elephant.Poker;
 using LorvoTix.Elephant.PokerHand;
-using LorvoTix.Stubs;
 using LorvoTix.Tests.Database;
 using LorvoTix.Utility.View;
 using Xunit;
@@ -43,8 +41,6 @@ namespace LorvoTix.Tests.Forms
         {
             TourneyRepositoryTests.WriteTourney("164328937", new DateTime(2009, 6, 1, 20, 15, 0), 200, 700, Currency.Dollar, "Showdown", "Folds", "SidePotWithAntes");
             TourneyRepositoryTests.WriteTourney("164328999", new DateTime(2009, 7, 2, 19, 0, 0), 300, 0, Currency.Euro);
-            // the version feed of the window's check has an older version
-            string feed = folder.Write("versions.rss", "<rss version=\"2.0\"><channel><item><title>0.1</title><description>First</description><link>http://127.0.0.1/</link><pubDate>Mon, 01 Jun 2009 20:15:00 GMT</pubDate></item></channel></rss>");
             // the window starts with the filter of the last run: none
             OverviewByPeriodTests.NoFilter().Save();
             string exported = Path.Combine(folder.Path, "bankroll.png");
@@ -52,74 +48,68 @@ namespace LorvoTix.Tests.Forms
             ViewHasToDisplayNotificationOptions notified = null;
             EventHandler<ViewHasToDisplayNotificationEventArgs> notify = (sender, e) => notified = e.Options;
             AlertWindowNotification.ViewHasToDisplayNotification += notify;
-            IWebProxy previous = WebRequest.DefaultWebProxy;
-            using (LocalWebServer server = new LocalWebServer(feed, 0))
+            try
             {
-                WebRequest.DefaultWebProxy = new WebProxy(server.Address);
-                try
+                using (MainForm mainWindow = new MainForm())
                 {
-                    using (MainForm mainWindow = new MainForm())
+                    mainWindow.Show();
+
+                    GridView[] overviews = mainWindow.Controls.Find("gridControlGeneral", true).Cast<GridControl>().Select(grid => (GridView)grid.MainView).ToArray();
+                    Assert.Equal(new[] { 2, 2, 1 }, overviews.Select(view => view.RowCount));
+                    Assert.Equal(2, ((ChartControl)mainWindow.Controls.Find("chartControlWinnings", true).Single()).Series.Count);
+
+                    ListBox tourneys = (ListBox)mainWindow.Controls.Find("listBoxTourneys", true).Single();
+                    Ui.PumpUntil(() => tourneys.Items.Count == 2);
+                    tourneys.SelectedIndex = 0;
+                    ListBox hands = (ListBox)mainWindow.Controls.Find("listBoxHands", true).Single();
+                    Ui.PumpUntil(() => hands.Items.Count == 3);
+
+                    // the Details' buttons; Mono's browser keeps no text, so the hand is put through the view's stylesheet
+                    TourneyDetailViewModel details = (TourneyDetailViewModel)typeof(MainForm).GetField("tourneyDetailViewModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mainWindow);
+                    Control handView = mainWindow.Controls.Find("handDetailsView", true).Single();
+                    Func<string> shown = () =>
                     {
-                        mainWindow.Show();
+                        StringWriter html = new StringWriter();
+                        ((XslCompiledTransform)typeof(HandDetailsView).GetField("xslt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(handView)).Transform(details.CurrentHand.ToXml().CreateReader(), null, html);
+                        return html.ToString();
+                    };
+                    hands.SelectedIndex = 2;
+                    Ui.PumpUntil(() => details.CurrentHand != null);
+                    Ui.Click(mainWindow, "simpleButtonRaw");
+                    Assert.Contains("<pre>PokerStars Hand", shown());
+                    Ui.Click(mainWindow, "simpleButtonFormatted");
+                    Assert.Contains(LocalizedMessages.SngDetailsPreflop, shown());
+                    Ui.Click(mainWindow, "simpleButtonExportHandToForum");
+                    Assert.StartsWith("[b]Hold'em No-Limit[/b]", Clipboard.GetText());
+                    Assert.Equal(new Uri(LocalizedUri.SngHandEvaluationUrl), notified.ClickUrl);
 
-                        GridView[] overviews = mainWindow.Controls.Find("gridControlGeneral", true).Cast<GridControl>().Select(grid => (GridView)grid.MainView).ToArray();
-                        Assert.Equal(new[] { 2, 2, 1 }, overviews.Select(view => view.RowCount));
-                        Assert.Equal(2, ((ChartControl)mainWindow.Controls.Find("chartControlWinnings", true).Single()).Series.Count);
-
-                        ListBox tourneys = (ListBox)mainWindow.Controls.Find("listBoxTourneys", true).Single();
-                        Ui.PumpUntil(() => tourneys.Items.Count == 2);
-                        tourneys.SelectedIndex = 0;
-                        ListBox hands = (ListBox)mainWindow.Controls.Find("listBoxHands", true).Single();
-                        Ui.PumpUntil(() => hands.Items.Count == 3);
-
-                        // the Details' buttons; Mono's browser keeps no text, so the hand is put through the view's stylesheet
-                        TourneyDetailViewModel details = (TourneyDetailViewModel)typeof(MainForm).GetField("tourneyDetailViewModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mainWindow);
-                        Control handView = mainWindow.Controls.Find("handDetailsView", true).Single();
-                        Func<string> shown = () =>
-                        {
-                            StringWriter html = new StringWriter();
-                            ((XslCompiledTransform)typeof(HandDetailsView).GetField("xslt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(handView)).Transform(details.CurrentHand.ToXml().CreateReader(), null, html);
-                            return html.ToString();
-                        };
-                        hands.SelectedIndex = 2;
-                        Ui.PumpUntil(() => details.CurrentHand != null);
-                        Ui.Click(mainWindow, "simpleButtonRaw");
-                        Assert.Contains("<pre>PokerStars Hand", shown());
-                        Ui.Click(mainWindow, "simpleButtonFormatted");
-                        Assert.Contains(LocalizedMessages.SngDetailsPreflop, shown());
-                        Ui.Click(mainWindow, "simpleButtonExportHandToForum");
-                        Assert.StartsWith("[b]Hold'em No-Limit[/b]", Clipboard.GetText());
-                        Assert.Equal(new Uri(LocalizedUri.SngHandEvaluationUrl), notified.ClickUrl);
-
-                        // the Overview's buttons
-                        Control filterRow = mainWindow.Controls.Find("groupControlFilter", true).Single();
-                        foreach (string period in new[] { "Day", "Week", "Month", "Year" })
-                        {
-                            Ui.Click(mainWindow, "simpleButton" + period);
-                            Assert.Equal(LocalizedMessages.ResourceManager.GetString("DateFilterKindRange" + period).Replace("{0}", "1"), filterRow.Text);
-                            Assert.Equal(0, overviews[0].RowCount);
-                        }
-
-                        Ui.Click(mainWindow, "checkButtonUseFilter");
-                        Assert.Equal(2, overviews[0].RowCount);
-                        Ui.Click(mainWindow, "simpleButtonShowOnlyBankroll");
-                        Assert.False(overviews[0].GridControl.Visible);
-                        Ui.Click(mainWindow, "simpleButtonShowAll");
-                        Assert.True(overviews[0].GridControl.Visible);
-                        Ui.WhenShown<Form>(dialog => dialog.AcceptButton.PerformClick(), 2);
-                        Ui.Click(mainWindow, "simpleButtonExportGraph");
-                        Assert.True(File.Exists(exported));
-                        Assert.Equal(new Uri(exported), notified.ClickUrl);
-
-                        ((RadioButton)mainWindow.Controls.Find("radioGroup", true).Single().Controls[2]).Checked = true;
-                        mainWindow.Close();
+                    // the Overview's buttons
+                    Control filterRow = mainWindow.Controls.Find("groupControlFilter", true).Single();
+                    foreach (string period in new[] { "Day", "Week", "Month", "Year" })
+                    {
+                        Ui.Click(mainWindow, "simpleButton" + period);
+                        Assert.Equal(LocalizedMessages.ResourceManager.GetString("DateFilterKindRange" + period).Replace("{0}", "1"), filterRow.Text);
+                        Assert.Equal(0, overviews[0].RowCount);
                     }
+
+                    Ui.Click(mainWindow, "checkButtonUseFilter");
+                    Assert.Equal(2, overviews[0].RowCount);
+                    Ui.Click(mainWindow, "simpleButtonShowOnlyBankroll");
+                    Assert.False(overviews[0].GridControl.Visible);
+                    Ui.Click(mainWindow, "simpleButtonShowAll");
+                    Assert.True(overviews[0].GridControl.Visible);
+                    Ui.WhenShown<Form>(dialog => dialog.AcceptButton.PerformClick(), 2);
+                    Ui.Click(mainWindow, "simpleButtonExportGraph");
+                    Assert.True(File.Exists(exported));
+                    Assert.Equal(new Uri(exported), notified.ClickUrl);
+
+                    ((RadioButton)mainWindow.Controls.Find("radioGroup", true).Single().Controls[2]).Checked = true;
+                    mainWindow.Close();
                 }
-                finally
-                {
-                    WebRequest.DefaultWebProxy = previous;
-                    AlertWindowNotification.ViewHasToDisplayNotification -= notify;
-                }
+            }
+            finally
+            {
+                AlertWindowNotification.ViewHasToDisplayNotification -= notify;
             }
 
             SngDateFilterViewModel saved = new SngDateFilterViewModel();

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using LorvoTix.Elephant.Forms.PresentationModels;
@@ -108,6 +109,15 @@ namespace LorvoTix.Tests.Forms
         }
 
         /// <summary>
+        /// The text a cell of a shown row shows.
+        /// </summary>
+        private static object Shown(Control control, string gridControlName, int row, string fieldName)
+        {
+            DataGridView grid = control.Controls.Find(gridControlName, true).Single().Controls.OfType<DataGridView>().Single();
+            return grid.Rows[row].Cells.Cast<DataGridViewCell>().Single(cell => ((GridColumn)cell.OwningColumn.Tag).FieldName == fieldName).FormattedValue;
+        }
+
+        /// <summary>
         /// Double-clicks the first cell of a shown row, as the mouse does.
         /// </summary>
         private static void DoubleClickRow(Control control, string gridControlName, int row)
@@ -134,13 +144,13 @@ namespace LorvoTix.Tests.Forms
 
                 GridView general = ViewOf(control, "gridControlGeneral");
                 Assert.Equal(3, general.RowCount);
-                Assert.Equal(new DateTime(2009, 6, 1).ToString(CultureInfo.CurrentUICulture.DateTimeFormat.YearMonthPattern), general.GetRowCellDisplayText(0, general.Columns["Period"]));
-                Assert.Equal(5.0, Convert.ToDouble(general.Columns["TourneyCount"].SummaryItem.SummaryValue));
-                Assert.Equal(40.0, general.Columns["InTheMoneyTourneyPercentage"].SummaryItem.SummaryValue);
+                Assert.Equal(new DateTime(2009, 6, 1).ToString(CultureInfo.CurrentUICulture.DateTimeFormat.YearMonthPattern), Shown(control, "gridControlGeneral", 0, "Period"));
+                Assert.Equal(5, summary[Currency.None].TourneyCount);
+                Assert.Equal(40.0, summary[Currency.None].InTheMoneyTourneyPercentage);
                 GridView dollars = ViewOf(control, "gridControlDollar");
                 Assert.Equal(2, dollars.RowCount);
-                Assert.Equal(new MoneyAmount(Currency.Dollar, 300 - 550), dollars.Columns["Winnings"].SummaryItem.SummaryValue);
-                Assert.Equal(new MoneyAmount(Currency.Dollar, 300).ToHumanReadableString(), dollars.GetRowCellDisplayText(0, dollars.Columns["Winnings"]));
+                Assert.Equal(new MoneyAmount(Currency.Dollar, 300 - 550), summary[Currency.Dollar].Winnings);
+                Assert.Equal(new MoneyAmount(Currency.Dollar, 300).ToHumanReadableString(), Shown(control, "gridControlDollar", 0, "Winnings"));
                 XtraTabPage euroTab = (XtraTabPage)control.Controls.Find("EuroTabPage", true).Single();
                 Assert.True(euroTab.PageVisible);
 

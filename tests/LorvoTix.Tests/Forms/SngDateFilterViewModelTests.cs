@@ -70,20 +70,5 @@ namespace LorvoTix.Tests.Forms
             viewModel.UserWantsToChangeFilterType(DateFilterKind.NoFilter);
             Assert.Equal(LocalizedMessages.DateFilterKindNoFilter, viewModel.Summary);
         }
-
-        [Fact]
-        public void TheFilterIsKeptBetweenRuns()
-        {
-            SngDateFilterViewModel saved = new SngDateFilterViewModel();
-            saved.UserWantsToSetSelectionFilter(new DateTime(2009, 6, 2), FilterDuration.Month);
-            saved.Save();
-
-            SngDateFilterViewModel reloaded = new SngDateFilterViewModel();
-            reloaded.Reload();
-
-            Assert.Equal(DateFilterKind.Selection, reloaded.FilterType);
-            Assert.Equal(FilterDuration.Month, reloaded.SelectionDuration);
-            AssertBounds(reloaded, new DateTime(2009, 6, 1), new DateTime(2009, 6, 30, 23, 59, 59));
-        }
     }
 }

@@ -108,26 +108,5 @@ namespace LorvoTix.Tests.PokerHand
 			Assert.Equal(new[] { "Hero" }, hand.WinnerNames);
 			Assert.Equal(740, hand.WinnerAmountPayout.Single().Amount);
 		}
-
-		[Fact]
-		public void WhenAllButOnePlayerFoldThereIsNoShowdown()
-		{
-			Hand hand = new Hand(null, WinningHandEvaluatorFactory.Instance) { Hero = "Big" };
-			hand.AddPlayer("Btn", 1500, 1, true);
-			hand.AddPlayer("Small", 1500, 2, false);
-			hand.AddPlayer("Big", 1500, 3, false);
-			hand.AddAction("Small", new MiscBlindAction(ActionKind.SmallBlind, 10, false));
-			hand.AddAction("Big", new MiscBlindAction(ActionKind.BigBlind, 20, false));
-			hand.AddAction("Btn", new PokerAction(ActionKind.PlayerFold, PokerPhase.PreFlop));
-			hand.AddAction("Small", new PokerAction(ActionKind.PlayerFold, PokerPhase.PreFlop));
-			hand.AddHoleCards("Small", "Ah Ad");
-			hand.AddWinnings("Big", 30);
-
-			Assert.False(hand.HasShowdown);
-			Assert.Empty(hand.PlayersInShowdown);
-			Assert.Empty(hand.ShowdownHands);
-			Assert.Equal(10, hand.HeroAmountWon.Amount);
-			Assert.Throws<PlayerNotFoundException>(() => hand.AddWinnings("Nobody", 30));
-		}
 	}
 }

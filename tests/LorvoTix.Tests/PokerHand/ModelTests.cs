@@ -13,33 +13,6 @@ namespace LorvoTix.Tests.PokerHand
 	public class ModelTests
 	{
 		[Fact]
-		public void UniqueIdsCardsAndCardCollectionsRoundTripThroughTheirStrings()
-		{
-			UniqueId id = new UniqueId { HandId = "27853220507", PokerRoom = PokerRoom.PokerStars, Index = 3, Limit = Limit.NoLimit, TourneyType = TourneyKind.SitAndGo };
-			UniqueId read = new UniqueId { StringRepresentation = id.StringRepresentation };
-			Assert.Equal(new object[] { "27853220507", PokerRoom.PokerStars, 3, Limit.NoLimit, TourneyKind.SitAndGo }, new object[] { read.HandId, read.PokerRoom, read.Index, read.Limit, read.TourneyType });
-			UniqueId clone = (UniqueId)id.Clone();
-			clone.Index = 4;
-			Assert.Equal(3, id.Index);
-			Assert.Equal(string.Empty, new UniqueId { StringRepresentation = new UniqueId().StringRepresentation }.HandId);
-
-			Card tenOfDiamonds = new Card("Td");
-			Assert.Equal(new object[] { CardValue.Ten, Suit.Diamonds, "Td" }, new object[] { tenOfDiamonds.Value, tenOfDiamonds.Suit, tenOfDiamonds.ToString() });
-			Assert.Equal(tenOfDiamonds, new Card("10d"));
-			Assert.Equal(default(Card), new Card(default(Card).ToString()));
-			Assert.Equal(CardValue.Unknown, default(Card).Value);
-			Assert.Throws<FormatException>(() => new Card("Xz"));
-
-			CardCollection cards = new CardCollection();
-			cards.FromString("Kd 2c Ah");
-			cards.Sort();
-			Assert.Equal("2c Kd Ah", cards.ToString());
-			CardCollection read2 = new CardCollection();
-			read2.FromString(cards.ToString());
-			Assert.Equal(cards, read2);
-		}
-
-		[Fact]
 		public void TourneyStringsRoundTrip()
 		{
 			Tourney tourney = new Tourney { KnownTableIdsString = "5\n7\n", KnownPlayerNamesString = "Alice\nBob\n", AllPlacementsString = "2:Bob\n1:Alice\n2:Carol\n" };

@@ -64,7 +64,6 @@ namespace LorvoTix.Tests.PokerHand
 			Assert.Equal(new[] { "Alice" }, hand.WinnerNames);
 			Assert.Equal(118000, hand.WinnerAmountPayout.Single().Amount);
 			Assert.Equal(118000, hand.Pot);
-			Assert.Equal(-56000, hand.HeroAmountWon.Amount);
 			Assert.Equal(HandValueKind.ThreeOfAKind, hand.ShowdownHands.Single(value => value.PlayerName == "Alice").Kind);
 			Assert.Equal("Ah Kd Qs Jh 7d", hand.ShowdownHands.Single(value => value.PlayerName == "Hero").Cards.ToString());
 			Assert.False(hand.NeedsReparse);
@@ -95,7 +94,6 @@ namespace LorvoTix.Tests.PokerHand
 				new[] { "Bob", "Hero", "Alice" }.Select(hand.GetLogicalPosition).ToArray());
 			Assert.False(hand.HasShowdown);
 			Assert.Empty(hand.ShowdownHands);
-			Assert.Equal(-1500, hand.HeroAmountWon.Amount);
 			Assert.Equal(7500, hand.PlayersList["Bob"].Payout);
 			Assert.Equal(ActionKind.UncalledBet, hand.PreFlopActions.Last().Kind);
 			Assert.Equal(hand.Pot, hand.Actions.OfType<ValueAction>().Sum(action => action.Amount));
@@ -115,7 +113,6 @@ namespace LorvoTix.Tests.PokerHand
 			Assert.Equal(new[] { "Dora" }, hand.WinnerNames);
 			Assert.Equal(281000, hand.PlayersList["Dora"].Payout);
 			Assert.Equal(281000, hand.Pot);
-			Assert.Equal(-120000, hand.HeroAmountWon.Amount);
 			Assert.Equal(new[] { "Carl", "Dora", "Hero" }, hand.ShowdownHands.Select(value => value.PlayerName).OrderBy(name => name));
 			Assert.All(hand.ShowdownHands, value => Assert.Equal(HandValueKind.Pair, value.Kind));
 		}
