@@ -161,7 +161,6 @@ namespace LorvoTix.Elephant.Forms
 
         private void ShowScreenMode(SngOverviewScreenMode mode)
         {
-            overviewSplit.Tag = mode;
             overviewSplit.PanelVisibility = mode == SngOverviewScreenMode.BankrollOnly ? SplitPanelVisibility.Panel2 : SplitPanelVisibility.Both;
         }
 
@@ -237,7 +236,7 @@ namespace LorvoTix.Elephant.Forms
             };
             overviewTabs.TabPages.AddRange(periodPages);
             bankrollChartControl = new BankrollChartControl { Name = "bankrollChartControl", Dock = DockStyle.Fill };
-            overviewSplit = new SplitContainerControl { Name = "overviewSplit", Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, Tag = SngOverviewScreenMode.SplitScreen };
+            overviewSplit = new SplitContainerControl { Name = "overviewSplit", Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             overviewSplit.Panel1.Controls.Add(overviewTabs);
             overviewSplit.Panel2.Controls.Add(bankrollChartControl);
 

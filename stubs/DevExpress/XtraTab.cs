@@ -46,7 +46,7 @@ namespace DevExpress.XtraTab
 			XtraTabPage previous = shownPage;
 			shownPage = SelectedTabPage;
 			if (previous != shownPage && null != SelectedPageChanged)
-				SelectedPageChanged(this, new TabPageChangedEventArgs(previous, shownPage));
+				SelectedPageChanged(this, new TabPageChangedEventArgs(shownPage));
 			}
 
 		internal void AddPage(XtraTabPage page)
@@ -126,7 +126,7 @@ namespace DevExpress.XtraTab
 
 	public class TabPageChangedEventArgs : EventArgs
 		{
-		public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
+		public TabPageChangedEventArgs(XtraTabPage page)
 			{
 			Page = page;
 			}

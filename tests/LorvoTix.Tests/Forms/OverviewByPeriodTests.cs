@@ -118,6 +118,15 @@ namespace LorvoTix.Tests.Forms
         }
 
         /// <summary>
+        /// The value a column's footer shows.
+        /// </summary>
+        private static object Footer(GridView view, string fieldName)
+        {
+            GridColumnSummaryItem summaryItem = view.Columns[fieldName].SummaryItem;
+            return typeof(GridColumnSummaryItem).GetProperty("SummaryValue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summaryItem, null);
+        }
+
+        /// <summary>
         /// Double-clicks the first cell of a shown row, as the mouse does.
         /// </summary>
         private static void DoubleClickRow(Control control, string gridControlName, int row)
@@ -145,11 +154,11 @@ namespace LorvoTix.Tests.Forms
                 GridView general = ViewOf(control, "gridControlGeneral");
                 Assert.Equal(3, general.RowCount);
                 Assert.Equal(new DateTime(2009, 6, 1).ToString(CultureInfo.CurrentUICulture.DateTimeFormat.YearMonthPattern), Shown(control, "gridControlGeneral", 0, "Period"));
-                Assert.Equal(5, summary[Currency.None].TourneyCount);
-                Assert.Equal(40.0, summary[Currency.None].InTheMoneyTourneyPercentage);
+                Assert.Equal(5.0, Convert.ToDouble(Footer(general, "TourneyCount")));
+                Assert.Equal(40.0, Footer(general, "InTheMoneyTourneyPercentage"));
                 GridView dollars = ViewOf(control, "gridControlDollar");
                 Assert.Equal(2, dollars.RowCount);
-                Assert.Equal(new MoneyAmount(Currency.Dollar, 300 - 550), summary[Currency.Dollar].Winnings);
+                Assert.Equal(new MoneyAmount(Currency.Dollar, 300 - 550), Footer(dollars, "Winnings"));
                 Assert.Equal(new MoneyAmount(Currency.Dollar, 300).ToHumanReadableString(), Shown(control, "gridControlDollar", 0, "Winnings"));
                 XtraTabPage euroTab = (XtraTabPage)control.Controls.Find("EuroTabPage", true).Single();
                 Assert.True(euroTab.PageVisible);
