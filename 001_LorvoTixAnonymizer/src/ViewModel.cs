@@ -79,7 +79,7 @@ namespace LorvoTix.Anonymizer
 
 							// Maps the path by cutting the source prefix; with source C:\In and
 							// file C:\In\a\h.txt under dest D:\Out this gives D:\Out\a\h.txt.
-							string destFile = Model.DestFolder + tempFile.Substring(Model.SourceFolder.Length);
+							string destFile = Path.Combine(Model.DestFolder, tempFile.Substring(Model.SourceFolder.Length).TrimStart('\\', '/'));
 
 							// check if destination folder exists
 							FileInfo destFileInfo = new FileInfo(destFile);

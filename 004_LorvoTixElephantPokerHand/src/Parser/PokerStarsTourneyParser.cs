@@ -25,7 +25,7 @@ namespace LorvoTix.Elephant.Parser
 
 		private static readonly Regex Header = new Regex(
 			@"^PokerStars\ (Hand|Game)\ \#(?<hand>\d+):\s+Tournament\ \#(?<tourney>\d+),\ (?<buyIn>.+?)\ (?<flavour>Hold'em|Omaha)\ (?<limit>No\ Limit|Pot\ Limit|Limit)
-			\ -\ (.*?,\ )?Level\ (?<level>[IVXLCDM]+)\ \((?<small>[\d.]+)/(?<big>[\d.]+)\)\ -\ (?<date>\d{4}/\d{2}/\d{2}\ \d{1,2}:\d{2}:\d{2})",
+			\ -\ (.*?,\ )?Level\ (?<level>[IVXLCDM]+)\ \((?<small>[\d.]+)/(?<big>[\d.]+)\)\ -\ ([^\[]*\[)?(?<date>\d{4}/\d{2}/\d{2}\ \d{1,2}:\d{2}:\d{2})",
 			RegexExtension.DefaultOptions);
 
 		private static readonly Regex Table = new Regex(@"^Table\ '(?<name>[^']*)'\ ((?<size>\d+)-max\ )?Seat\ \#(?<button>\d+)\ is\ the\ button", RegexExtension.DefaultOptions);
@@ -97,7 +97,7 @@ namespace LorvoTix.Elephant.Parser
 			hand.HandCurrency = buyIn.Contains("$") || buyIn.Contains("USD") ? Currency.Dollar : buyIn.Contains("€") || buyIn.Contains("EUR") ? Currency.Euro : Currency.None;
 			hand.ActionCurrency = Currency.None;
 			hand.TourneyId = header.Groups["tourney"].Value;
-			// the clock of the room, US Eastern time as written in the text, kept as UTC
+			// the clock of the room, US Eastern time as written in the text (in brackets after a local time), kept as UTC
 			hand.PlayDate = TimeZoneInfo.ConvertTimeToUtc(DateTime.ParseExact(header.Groups["date"].Value, "yyyy/MM/dd H:mm:ss", CultureInfo.InvariantCulture), EasternTime);
 
 			hand.TableName = table.Groups["name"].Value;

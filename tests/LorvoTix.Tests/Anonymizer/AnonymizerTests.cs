@@ -144,6 +144,11 @@ namespace LorvoTix.Tests.Anonymizer
 
 			Assert.NotNull(stats.Error);
 			Assert.Equal(Directory.GetFiles(beside, "*", SearchOption.AllDirectories).Length, stats.FilesProcessed);
+
+			// a source given with a trailing separator still maps every file under the destination
+			string third = Directory.CreateDirectory(sourceFolder + "3").FullName;
+			Assert.Null(Run(new ViewModel(CreateModel(sourceFolder + Path.DirectorySeparatorChar, third, "Hero1", "Anon"))).Error);
+			Assert.Equal("Anon", File.ReadAllText(Path.Combine(third, "sub", "b.txt")));
 			}
 		}
 	}

@@ -77,6 +77,10 @@ namespace LorvoTix.Tests.PokerHand
 			Hand hand = new Hand(ParserFactory.Instance, WinningHandEvaluatorFactory.Instance) { HandHistory = string.Join("\n", new[] { winter }.Concat(lines.Skip(1))) };
 			Assert.NotEmpty(hand.Players);
 			Assert.Equal(new DateTime(2008, 11, 15, 0, 5, 0), hand.PlayDate);
+			// a client in another zone writes its local time first and the room's time in brackets
+			hand.HandHistory = string.Join("\n", new[] { lines[0].Replace("2009/06/01 20:15:00 ET", "2009/06/15 3:05:33 CET [2009/06/14 21:05:33 ET]") }.Concat(lines.Skip(1)));
+			hand.Reparse();
+			Assert.Equal(new DateTime(2009, 6, 15, 1, 5, 33), hand.PlayDate);
 
 			Hand headerOnly = new Hand(ParserFactory.Instance, WinningHandEvaluatorFactory.Instance) { HandHistory = winter };
 			Assert.Throws<FormatException>(() => headerOnly.Players.Count());
