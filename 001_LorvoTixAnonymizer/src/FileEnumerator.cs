@@ -78,6 +78,8 @@ namespace LorvoTix.Anonymizer
 			// Stop is called before the new run so a previous worker has finished before its
 			// settings are overwritten.
 			Stop();
+			StopRequested.Reset();
+			AllFilesCollection.Clear();
 
 			RootDirectory = rootDirectory;
 			Filter = filter;
@@ -107,14 +109,22 @@ namespace LorvoTix.Anonymizer
 
 		#region Private methods
 
+		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes", Justification = "But I want this!")]
 		private void ThreadFunc()
 			{
-			// generate an empty list
+			// the list of every file found, handed on when done
 			List<string> fileList = new List<string>();
+			Exception error = null;
 
 			try
 				{
 				ParseDirectory(RootDirectory);
+				}
+			catch (Exception exc)
+				{
+				// A folder that cannot be read ends the walk; the error is handed on with the
+				// completion instead of ending the program on this thread.
+				error = exc;
 				}
 			finally
 				{
@@ -125,16 +135,16 @@ namespace LorvoTix.Anonymizer
 			// raise all done event
 			if (null != EnumerationDoneEvent)
 				{
-				// This list is always empty; subscribers get the files only through
-				// EnumerationPartDone.
-				EnumerationDoneEvent(this, new FileEnumeratorEventArgs(fileList));
+				fileList.AddRange(AllFilesCollection);
+				EnumerationDoneEvent(this, new FileEnumeratorEventArgs(fileList) { Error = error });
 				}
 			}
 
 
 		private void ParseDirectory(string directory)
 			{
-			if (Directory.Exists(directory))
+			// a requested stop ends the walk at the next folder
+			if (Directory.Exists(directory) && !StopRequested.WaitOne(0))
 				{
 				string[] tempFiles = Directory.GetFiles(directory, Filter, SearchOption.TopDirectoryOnly);
 				string[] tempChilds = Directory.GetDirectories(directory);
@@ -142,8 +152,7 @@ namespace LorvoTix.Anonymizer
 				// add to all files list
 				foreach (string tempFile in tempFiles)
 					{
-					// Files from every run accumulate here, since the list is never cleared
-					// between runs.
+					// Cleared when a run starts, so it holds the files of this run.
 					AllFilesCollection.Add(tempFile);
 					}
 

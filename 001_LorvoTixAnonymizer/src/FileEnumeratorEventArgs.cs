@@ -23,6 +23,11 @@ namespace LorvoTix.Anonymizer
 
 		public IList<string> FileCollection { get; private set; }
 
+		/// <summary>
+		/// The error that ended the run early, or null.
+		/// </summary>
+		public Exception Error { get; set; }
+
 		#endregion
 		}
 	}

@@ -28,8 +28,16 @@ namespace LorvoTix.Anonymizer
 			ProcessEventArgs = new ProgressStatsEventArgs();
 
 			// wire FileEnumerator events
-			FileEnumerator.EnumerationDone += delegate
+			FileEnumerator.EnumerationDone += delegate(object sender, FileEnumeratorEventArgs e)
 				{
+				// a folder that could not be read is reported as a failing file is
+				if (null != e.Error)
+					{
+					ProcessEventArgs.Error = e.Error;
+					if (null != ProcessErrorEvent)
+						ProcessErrorEvent(this, ProcessEventArgs);
+					}
+
 				if (null != ProcessStoppedEvent)
 					{
 					// The same args object is reused for every event, so handlers see values that
@@ -61,8 +69,8 @@ namespace LorvoTix.Anonymizer
 							// check cancel
 							if (CancelRequested)
 								{
-								// Leaving early still reports the folder below; later folders are
-								// visited but stop at their first file.
+								// Leaving early still reports the folder below; later folders stop
+								// at their first file, or are not visited once the walk is stopped.
 								break;
 								}
 
@@ -90,9 +98,19 @@ namespace LorvoTix.Anonymizer
 
 							// open source file
 							string sourceContent = string.Empty;
-							// Detects the encoding from a byte order mark; the output is always
-							// written as UTF-8 regardless.
-							using (StreamReader stream = new StreamReader(tempFile, true))
+							// Detects the encoding from a byte order mark; without one, a file that
+							// is not UTF-8 is read in the system's ANSI code page. The output is
+							// always written as UTF-8.
+							Encoding sourceEncoding = Encoding.UTF8;
+							try
+								{
+								new UTF8Encoding(false, true).GetCharCount(File.ReadAllBytes(tempFile));
+								}
+							catch (DecoderFallbackException)
+								{
+								sourceEncoding = Encoding.GetEncoding(CultureInfo.CurrentCulture.TextInfo.ANSICodePage);
+								}
+							using (StreamReader stream = new StreamReader(tempFile, sourceEncoding, true))
 								{
 								sourceContent = stream.ReadToEnd();
 								stream.Close();

@@ -2,6 +2,7 @@
 
 using System;
 using System.Globalization;
+using System.Threading;
 using DevExpress.XtraEditors;
 using LorvoTix.Anonymizer.Properties;
 
@@ -39,7 +40,9 @@ namespace LorvoTix.Anonymizer.View
         {
             // Disabled at once so repeated clicks do not request cancellation twice.
             this.simpleButtonCancel.Enabled = false;
-            this.ViewModel.UserWantsToCancel();
+            // Waits for the worker on a pool thread, so the UI thread stays free to show an error
+            // that the worker raises meanwhile and waits on.
+            ThreadPool.QueueUserWorkItem(state => this.ViewModel.UserWantsToCancel());
         }
 
         private void Update(object sender, ProgressStatsEventArgs e)

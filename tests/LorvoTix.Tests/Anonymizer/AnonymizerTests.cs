@@ -1,8 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using LorvoTix.Anonymizer;
+using LorvoTix.Anonymizer.View;
 using Xunit;
 
 namespace LorvoTix.Tests.Anonymizer
@@ -72,16 +75,19 @@ namespace LorvoTix.Tests.Anonymizer
 			source.Write("a.txt", "Dealt to Hero1 [Ah Kd]\nHero1: raises 40 to 60 – €");
 			source.Write(Path.Combine("2009", "06", "b.txt"), "Seat 1: Hero1 (1500 in chips)");
 			File.WriteAllText(Path.Combine(source.Path, "2009", "c.txt"), "Hero1 collected 300 from pot", Encoding.Unicode);
+			// a file in the system's single-byte code page, without byte order mark
+			File.WriteAllText(Path.Combine(source.Path, "d.txt"), "Hero1 wins 5 € at Café", Encoding.GetEncoding(1252));
 
 			ProgressStatsEventArgs stats = Run(new ViewModel(CreateModel(source.Path, dest.Path, "Hero1", "Anon")));
 
 			Assert.Null(stats.Error);
-			Assert.Equal(3, stats.FilesProcessed);
+			Assert.Equal(4, stats.FilesProcessed);
 			Assert.Equal("Dealt to Anon [Ah Kd]\nAnon: raises 40 to 60 – €", File.ReadAllText(Path.Combine(dest.Path, "a.txt")));
 			Assert.Equal("Seat 1: Anon (1500 in chips)", File.ReadAllText(Path.Combine(dest.Path, "2009", "06", "b.txt")));
 			byte[] written = File.ReadAllBytes(Path.Combine(dest.Path, "2009", "c.txt"));
 			Assert.Equal(Encoding.UTF8.GetPreamble(), new[] { written[0], written[1], written[2] });
 			Assert.Equal("Anon collected 300 from pot", Encoding.UTF8.GetString(written, 3, written.Length - 3));
+			Assert.Equal("Anon wins 5 € at Café", File.ReadAllText(Path.Combine(dest.Path, "d.txt")));
 			}
 
 		[Fact]
@@ -109,6 +115,39 @@ namespace LorvoTix.Tests.Anonymizer
 
 			Assert.Equal(0, stats.FilesProcessed);
 			Assert.Empty(Directory.GetFileSystemEntries(dest.Path));
+
+			// Cancel pressed on the progress window while the failing a.txt raises its error
+			Directory.CreateDirectory(Path.Combine(dest.Path, "a.txt"));
+			ViewModel failing = new ViewModel(CreateModel(source.Path, dest.Path, "Hero1", "Anon"));
+			System.Windows.Forms.Timer messageBoxCloser = new System.Windows.Forms.Timer { Interval = 100 };
+			messageBoxCloser.Tick += delegate
+				{
+				foreach (Form box in Application.OpenForms.OfType<Form>().Where(f => f.Visible && f.GetType().DeclaringType == typeof(MessageBox)).ToList())
+					box.Close();
+				};
+			using (ManualResetEvent raising = new ManualResetEvent(false))
+				{
+				failing.ProcessError += delegate
+					{
+					raising.Set();
+					Thread.Sleep(500);
+					};
+				using (ProgressForm progressForm = new ProgressForm(failing))
+					{
+					failing.ProcessStarted += delegate { progressForm.Show(); };
+					failing.UserWantsToStart();
+					raising.WaitOne();
+					// a click that waits for the worker, which waits for this thread, is interrupted
+					Thread window = Thread.CurrentThread;
+					using (new System.Threading.Timer(state => window.Interrupt(), null, 10000, Timeout.Infinite))
+						Ui.Click(progressForm, "simpleButtonCancel");
+					using (messageBoxCloser)
+						{
+						messageBoxCloser.Start();
+						Ui.PumpUntil(() => !progressForm.Visible);
+						}
+					}
+				}
 			}
 
 		[Fact]
