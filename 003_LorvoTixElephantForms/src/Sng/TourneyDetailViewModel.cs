@@ -36,6 +36,8 @@ namespace LorvoTix.Elephant.Forms.Sng
 
         private string refreshingTourney;
 
+        private object refreshingTourneySync;
+
         private object currentTourneySync;
 
         private object allTourneysSync;
@@ -73,6 +75,7 @@ namespace LorvoTix.Elephant.Forms.Sng
                 ParserFactory.Instance,
                 WinningHandEvaluatorFactory.Instance);
             currentTourneySync = new object();
+            refreshingTourneySync = new object();
             allTourneysSync = new object();
             refreshingTourney = string.Empty;
             tourneyClickDelayTimer = new Timer(clickDelay);
@@ -338,20 +341,23 @@ namespace LorvoTix.Elephant.Forms.Sng
             refreshHandsWorker = new BackgroundWorker();
             refreshHandsWorker.DoWork += (sender, e) =>
                 {
-                    if (currentTourney != null)
+                    // Read once, so a selection changed meanwhile on the UI thread neither clears it
+                    // between the check and its use nor mixes two tourneys in one refresh.
+                    Tourney tourney = currentTourney;
+                    if (tourney != null)
                     {
                         // This records which tourney the latest refresh is for. The completion
                         // handler compares against it, so a refresh started by an earlier click
                         // does not raise a notification.
-                        lock (refreshingTourney)
+                        lock (refreshingTourneySync)
                         {
-                            refreshingTourney = currentTourney.TourneyId;
+                            refreshingTourney = tourney.TourneyId;
                             e.Result = refreshingTourney;
                         }
 
                         lock (currentTourneySync)
                         {
-                            TourneyRepository.RefreshHands(currentTourney);
+                            TourneyRepository.RefreshHands(tourney);
                         }
                     }
                     else
@@ -368,7 +374,7 @@ namespace LorvoTix.Elephant.Forms.Sng
                     string result = e.Result as string;
                     if (!string.IsNullOrEmpty(result))
                     {
-                        lock (refreshingTourney)
+                        lock (refreshingTourneySync)
                         {
                             // The result matches only if no newer refresh has replaced
                             // refreshingTourney. On a match it is reset to empty, so a later

@@ -42,6 +42,8 @@ namespace LorvoTix.Tests.Forms
             AssertBounds(viewModel, new DateTime(2008, 2, 1), new DateTime(2008, 2, 29, 23, 59, 59));
             viewModel.UserWantsToSetSelectionFilter(new DateTime(2008, 2, 14), FilterDuration.Year);
             AssertBounds(viewModel, new DateTime(2008, 1, 1), new DateTime(2008, 12, 31, 23, 59, 59));
+            viewModel.UserWantsToSetSelectionFilter(new DateTime(2008, 2, 26), FilterDuration.Week);
+            AssertBounds(viewModel, new DateTime(2008, 2, 26), new DateTime(2008, 3, 3, 23, 59, 59));
 
             viewModel.UserWantsToEnableFilter(false);
             Assert.IsType<NullFilter>(viewModel.CurrentFilter);

@@ -398,6 +398,7 @@ namespace LorvoTix.Elephant.Forms.Sng.Filter
                 Model.Enabled = true;
 
                 RefreshModel();
+                InvokePropertyChanged("FilterValid");
                 InvokePropertyChanged("SelectionDuration");
                 InvokePropertyChanged("SelectionDate");
                 InvokePropertyChanged("Enabled");
@@ -510,11 +511,12 @@ namespace LorvoTix.Elephant.Forms.Sng.Filter
                         59);
                     break;
                 case DateFilterKind.Selection:
-                    // Week has no case here, so a Week selection leaves DateFilter with whatever
-                    // bounds it already held.
                     switch (SelectionDuration)
                     {
                         case FilterDuration.Day:
+                        case FilterDuration.Week:
+                            // A week selection covers the selected date, the one its summary
+                            // shows, and the six days after it.
                             DateFilter.Start = new System.DateTime(
                                 SelectionDate.Year,
                                 SelectionDate.Month,
@@ -528,7 +530,7 @@ namespace LorvoTix.Elephant.Forms.Sng.Filter
                                 SelectionDate.Day,
                                 23,
                                 59,
-                                59);
+                                59).AddDays(SelectionDuration == FilterDuration.Week ? 6 : 0);
                             break;
                         case FilterDuration.Month:
                             DateFilter.Start = new System.DateTime(

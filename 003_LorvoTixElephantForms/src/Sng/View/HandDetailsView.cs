@@ -89,7 +89,10 @@ namespace LorvoTix.Elephant.Forms.Sng.View
                     break;
             }
 
-            this.xslt.Load(XmlReader.Create(xsltData));
+            using (xsltData)
+            {
+                this.xslt.Load(XmlReader.Create(xsltData));
+            }
 
             // The stylesheet is reloaded on every call, but the hand is re-rendered only when the
             // mode changes.

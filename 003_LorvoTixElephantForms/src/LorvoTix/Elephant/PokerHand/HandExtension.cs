@@ -324,12 +324,9 @@ namespace LorvoTix.Elephant.PokerHand
                 // CardValue.Unknown means the board stopped earlier.
                 if (hand.River.Value != CardValue.Unknown)
                 {
+                    // The turn's surrenders are already subtracted, and no phase follows that
+                    // would read the river's amounts.
                     actions = hand.GetActionsByPhase(PokerPhase.River);
-                    // Unlike the earlier phases, this subtracts surrenders from the setup actions
-                    // a second time rather than counting the turn's surrenders, and the river
-                    // amounts are never added to potSum.
-                    activePlayers -= antes.Count(x => x.Kind == ActionKind.Surrender);
-
                     phasesE.Add(new XElement("River",
                         new XElement("StartingPot", new XAttribute("Amount", potSum)),
                         new XElement("ActivePlayers", new XAttribute("Count", activePlayers)),
