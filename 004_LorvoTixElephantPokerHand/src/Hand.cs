@@ -623,9 +623,9 @@ namespace LorvoTix.Elephant.PokerHand
 		{
 			get
 			{
-				// The evaluation is cached after the first call and is never cleared by Reset or
-				// Reparse. A later change to cards or players will not show up here once this has
-				// been computed.
+				// The evaluation is cached after the first call until Reset or Reparse clears it. A
+				// later change to cards or players through the setters will not show up here once
+				// this has been computed.
 				if (showdownHands == null)
 				{
 					if (HasShowdown)
@@ -903,6 +903,8 @@ namespace LorvoTix.Elephant.PokerHand
 			pot = 0;
 			rake = 0;
 			river = new Card();
+			turn = new Card();
+			showdownHands = null;
 			tableName = string.Empty;
 			tableSize = 0;
 			tableType = string.Empty;

@@ -302,9 +302,9 @@ namespace LorvoTix.Elephant.PokerHand
       {
         knownPlayerNames.Clear();
         // The trailing newline is trimmed so that no empty last name is added. An empty or null
-        // value still adds one empty name.
+        // value adds no name.
         string val = (value ?? string.Empty).TrimEnd('\n');
-        string[] ids = val.Split('\n');
+        string[] ids = val.Length == 0 ? new string[0] : val.Split('\n');
         foreach (string s in ids)
         {
           knownPlayerNames.Add(s);

@@ -21,6 +21,7 @@ namespace LorvoTix.Tests.PokerHand
 			Assert.Equal("5\n7\n", tourney.KnownTableIdsString);
 			Assert.Equal(new[] { "Alice", "Bob" }, tourney.KnownPlayerNames);
 			Assert.Equal("Alice\nBob\n", tourney.KnownPlayerNamesString);
+			Assert.Empty(new Tourney { KnownPlayerNamesString = string.Empty }.KnownPlayerNames);
 			Assert.Equal(new[] { 1, 2 }, tourney.AllPlacements.Keys);
 			Assert.Equal(new[] { "Bob", "Carol" }, tourney.AllPlacements[2]);
 			Assert.Equal("1:Alice\n2:Bob\n2:Carol\n", tourney.AllPlacementsString);
