@@ -27,7 +27,7 @@ namespace LorvoTix.Utility
                         CultureInfo possibleCulture = new CultureInfo(possibleCultureName);
                         // An empty culture part, as in "Strings..resx", yields the invariant
                         // culture and therefore does not count as localized.
-                        if (!ReferenceEquals(possibleCulture, CultureInfo.InvariantCulture))
+                        if (!possibleCulture.Equals(CultureInfo.InvariantCulture))
                         {
                             return true;
                         }

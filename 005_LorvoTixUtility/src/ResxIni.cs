@@ -24,8 +24,9 @@ namespace LorvoTix.Utility
 		}
 
 		/// <summary>
-		/// Drops the second-to-last dot segment, so "Form1.de.resx" becomes "Form1.resx". Null and
-		/// names with fewer than three segments, such as "Form1.resx", come back unchanged.
+		/// Drops the second-to-last dot segment, so "Form1.de.resx" becomes "Form1.resx". Null,
+		/// names with fewer than three segments, such as "Form1.resx", and neutral names such as
+		/// "Form1.Designer.resx" come back unchanged.
 		/// </summary>
 		public static string DeLocalizeFilename(string fileName)
 		{
@@ -33,7 +34,7 @@ namespace LorvoTix.Utility
 			{
 				var words = fileName.Split('.');
 
-				if (words.Length > 2)
+				if (words.Length > 2 && IsLocalizedFileName(fileName))
 				{
 					CultureInfo possibleCulture = new CultureInfo(words[words.Length - 2]);
 
@@ -58,7 +59,8 @@ namespace LorvoTix.Utility
 
 		/// <summary>
 		/// Reads the culture from the second-to-last segment, so "Form1.de-AT.resx" gives de-AT.
-		/// Names with fewer than three segments give the invariant culture.
+		/// Names with fewer than three segments, or whose segment names no culture, give the
+		/// invariant culture.
 		/// </summary>
 		public static CultureInfo GetFilenameCulture(string fileName)
 		{
@@ -70,7 +72,15 @@ namespace LorvoTix.Utility
 
 				if (words.Length > 2)
 				{
-					culture = new CultureInfo(words[words.Length - 2]);
+					try
+					{
+						culture = new CultureInfo(words[words.Length - 2]);
+					}
+					catch (CultureNotFoundException)
+					{
+						// A segment that names no culture, as in "Form1.Designer.resx", leaves the
+						// file neutral.
+					}
 				}
 			}
 			return culture;

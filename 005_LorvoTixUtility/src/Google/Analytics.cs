@@ -42,8 +42,8 @@ namespace LorvoTix.Utility.Google
          client.Headers.Add("Referer:http://" + trackingDomain);
          client.Headers.Add("User-Agent:Mozilla/5.0 (Windows; U; Windows NT 5.1; en-US; rv:1.9.0.7) Gecko/2009021910 Firefox/3.0.7 (.NET CLR 3.5.30729)");
 
-         // These values are copied into defaultParameters at the end of the constructor. Setting
-         // Charset, Language or HostName later does not change what hits send.
+         // These values go into defaultParameters at the end of the constructor; each hit takes
+         // Charset, Language and HostName again, so setting them later changes what hits send.
          this.Charset = "UTF-8";
          this.Language = "de";
          this.HostName = trackingDomain;
@@ -67,7 +67,7 @@ namespace LorvoTix.Utility.Google
          // and the __utmz timestamp.
          time = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0);
          time_seconds = (time.Ticks / 10000000).ToString();
-         this.CookieVariables = String.Format("__utma=1.{0}.{1}.{2}.{2}.15;+__utmz=1.{2}.1.1.utmcsr=(direct)|utmccn=(direct)|utmcmd=(none);",
+         this.CookieVariables = String.Format("__utma=1.{0}.{1}.{2}.{2}.{2}.15;+__utmz=1.{2}.1.1.utmcsr=(direct)|utmccn=(direct)|utmcmd=(none);",
                                               cookie_domain_hash,
                                               cookie_random_id,
                                               time_seconds);
@@ -382,6 +382,9 @@ namespace LorvoTix.Utility.Google
          // Union drops only pairs equal in both key and value. A key present in both sets with
          // different values would be sent twice. The URL is built before the try, so a null page
          // title or path throws to the caller instead of returning false.
+         this.defaultParameters["utmhn"] = this.HostName;
+         this.defaultParameters["utmcs"] = this.Charset;
+         this.defaultParameters["utmul"] = this.Language;
          Uri url = new Uri(beaconUrl + this.GetParameterString(this.defaultParameters.Union(parameters)));
 
          // The call is synchronous and blocks until the request ends. Any failure, including HTTP

@@ -29,7 +29,8 @@ namespace LorvoTix.Utility.Rss
 				// DTDs are ignored and no resolver is set, so external entities are not fetched
 				// while reading the feed.
 				XmlReaderSettings readerSettings = new XmlReaderSettings() { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
-				using (XmlReader reader = XmlReader.Create(request.GetResponse().GetResponseStream(), readerSettings))
+				using (WebResponse response = request.GetResponse())
+				using (XmlReader reader = XmlReader.Create(response.GetResponseStream(), readerSettings))
 				{
 					// ReadXml infers tables from element names, so each item element becomes a row
 					// of the "item" table.

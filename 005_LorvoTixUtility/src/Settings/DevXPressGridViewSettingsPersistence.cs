@@ -58,7 +58,7 @@ namespace LorvoTix.Utility.Settings
 			{
 				ILog log = LogManager.GetLogger(GetType().Namespace);
 				string message = String.Format(CultureInfo.CurrentCulture, "Error writing the configuration for DevXPress GridView to file '{0}'", FileName);
-				log.ErrorFormat(message, ex);
+				log.Error(message, ex);
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace LorvoTix.Utility.Settings
 			{
 				ILog log = LogManager.GetLogger(GetType().Namespace);
 				string message = String.Format(CultureInfo.CurrentCulture, "Error reading the configuration for DevXPress GridView from file '{0}'", FileName);
-				log.ErrorFormat(message, ex);
+				log.Error(message, ex);
 			}
 		}
 	}

@@ -62,10 +62,14 @@ namespace LorvoTix.Utility.VersionUpdate
 					bool useVersionIgnore = this.UpdateSettings.IgnoreIgnoredVersion || (0 != String.Compare(versionResult.VersionHistory[0].Title, this.UpdateSettings.IgnoreUpdateVersion, StringComparison.OrdinalIgnoreCase));
 					if (useVersionIgnore)
 					{
-						// This is a plain string comparison, not a numeric one: current "1.2"
-						// against title "1.3" gives true. Only the first feed entry is considered.
+						// Version numbers compare by their parts, so current "1.9" against title
+						// "1.10" gives true; other titles compare as plain strings. Only the first
+						// feed entry is considered.
+						Version current, newest;
 						versionResult.NewVersionAvailable =
-								0 > String.Compare(this.CurrentVersion, versionResult.VersionHistory[0].Title, StringComparison.CurrentCulture);
+								Version.TryParse(this.CurrentVersion, out current) && Version.TryParse(versionResult.VersionHistory[0].Title, out newest)
+								? current < newest
+								: 0 > String.Compare(this.CurrentVersion, versionResult.VersionHistory[0].Title, StringComparison.CurrentCulture);
 					}
 				}
 			}

@@ -93,8 +93,12 @@ namespace LorvoTix.Utility.VersionUpdate
 		public bool UserWantsToCheckForNewVersion()
 		{
 			// Allows one check at a time by waiting for the previous check's handler to set the
-			// event.
-			this.VersionCheckIdle.WaitOne();
+			// event. Window messages are handled meanwhile, so a background check can show its
+			// dialog on this thread and finish.
+			while (!this.VersionCheckIdle.WaitOne(100))
+			{
+				System.Windows.Forms.Application.DoEvents();
+			}
 			this.VersionCheckIdle.Reset();
 
 			VersionUpdateViewModel.LogInfo("Starting version check...");

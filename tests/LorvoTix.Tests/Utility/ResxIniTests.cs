@@ -60,6 +60,8 @@ namespace LorvoTix.Tests.Utility
 		public void TheCultureVariantWritesTheFilesOfThatLanguage()
 			{
 			FileInfo ini = new FileInfo(Path.Combine(folder.Path, "out", "de.ini"));
+			// a neutral file whose name has a dot of its own
+			folder.Write("Messages.Errors.resx", Resx("<data name=\"Failed\" xml:space=\"preserve\"><value>Failed</value></data>"));
 
 			ResxIni.CreateIniOnBaseDirectory(ini, new DirectoryInfo(folder.Path), new CultureInfo("de-AT"));
 

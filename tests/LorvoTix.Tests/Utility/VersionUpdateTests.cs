@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using log4net.Appender;
 using log4net.Config;
 using log4net.Core;
@@ -26,8 +28,7 @@ namespace LorvoTix.Tests.Utility
 			}
 
 		/// <summary>
-		/// Serves a feed whose first (newest) entry has the given title, from a server of its own: the
-		/// reader leaves its response open, and only two connections to one server are made at a time.
+		/// Serves a feed whose first (newest) entry has the given title, from a server of its own.
 		/// </summary>
 		private Uri Feed(string newestTitle)
 			{
@@ -67,6 +68,25 @@ namespace LorvoTix.Tests.Utility
 			VersionUpdateSettings saved = new VersionUpdateSettings();
 			saved.Reload();
 			Assert.Equal("2.0", saved.IgnoreUpdateVersion);
+
+			// a manual check while a background check shows its dialog over the main window
+			using (Form mainWindow = new Form())
+			using (System.Windows.Forms.Timer dialogCloser = new System.Windows.Forms.Timer { Interval = 100 })
+				{
+				mainWindow.Show();
+				dialogCloser.Tick += delegate
+					{
+					foreach (VersionUpdateView view in Application.OpenForms.OfType<VersionUpdateView>().Where(f => f.Visible).ToList())
+						view.Close();
+					};
+				dialogCloser.Start();
+				VersionUpdateViewModel both = new VersionUpdateViewModel(Feed("3.0"), "1.0", new VersionUpdateView(mainWindow));
+				both.AppWantsToCheckForNewVersionInBackground();
+				// a check that waits for the background one, which waits for this thread, is interrupted
+				Thread window = Thread.CurrentThread;
+				using (new System.Threading.Timer(state => window.Interrupt(), null, 10000, Timeout.Infinite))
+					Assert.True(both.UserWantsToCheckForNewVersion());
+				}
 			}
 
 		[Fact]
@@ -79,6 +99,7 @@ namespace LorvoTix.Tests.Utility
 			Assert.False(same.NewVersionAvailable);
 			Assert.False(Check(Feed("2.0"), "1.0", "2.0", false).NewVersionAvailable);
 			Assert.True(Check(Feed("2.0"), "1.0", "2.0", true).NewVersionAvailable);
+			Assert.True(Check(Feed("1.10"), "1.9", string.Empty, false).NewVersionAvailable);
 			}
 
 		[Fact]

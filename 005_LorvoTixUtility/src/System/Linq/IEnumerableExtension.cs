@@ -18,11 +18,11 @@ namespace System.Linq
         public static int IndexOf<T>(this IEnumerable<T> enumeration, T element)
         {
             // Linear scan that returns the index of the first match; { 3, 5, 5 }.IndexOf(5) is 1.
-            // A null item in the sequence throws on Equals.
+            // Null items and elements compare as the default comparer does.
             var index = 0;
             foreach (var item in enumeration)
             {
-                if (item.Equals(element))
+                if (EqualityComparer<T>.Default.Equals(item, element))
                 {
                     return index;
                 }
