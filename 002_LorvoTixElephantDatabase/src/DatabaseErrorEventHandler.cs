@@ -101,6 +101,9 @@ namespace LorvoTix.Elephant.Database
                         string caption = Properties.LocalizedMessages.DatabaseErrorTitle;
                         MessageBoxProvider.MessageBoxButtons = MessageBoxButtons.YesNo;
                         MessageBoxProvider.MessageBoxIcon = MessageBoxIcon.Error;
+                        // Off while the dialog is open, so errors queued meanwhile and handled by
+                        // its message loop open no second dialog; the answer sets it again.
+                        ShowMessage = false;
                         DialogResult response = MessageBoxProvider.Show(MainWindow, errorMessage, caption);
                         // Yes keeps alerts on unless the management dialog reports success; for
                         // example, a failed or cancelled management dialog leaves ShowMessage true
