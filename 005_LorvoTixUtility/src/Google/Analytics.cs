@@ -379,12 +379,12 @@ namespace LorvoTix.Utility.Google
       /// </returns>
       private bool Action(Dictionary<string, string> parameters)
       {
-         // Union drops only pairs equal in both key and value. A key present in both sets with
-         // different values would be sent twice. The URL is built before the try, so a null page
-         // title or path throws to the caller instead of returning false.
          this.defaultParameters["utmhn"] = this.HostName;
          this.defaultParameters["utmcs"] = this.Charset;
          this.defaultParameters["utmul"] = this.Language;
+         // Union drops only pairs equal in both key and value. A key present in both sets with
+         // different values would be sent twice. The URL is built before the try, so a null page
+         // title or path throws to the caller instead of returning false.
          Uri url = new Uri(beaconUrl + this.GetParameterString(this.defaultParameters.Union(parameters)));
 
          // The call is synchronous and blocks until the request ends. Any failure, including HTTP
