@@ -37,13 +37,10 @@ namespace LorvoTix.Anonymizer
         {
             get
             {
-                string result;
                 lock (this.Sync)
                 {
-                    result = this.currentFolder;
+                    return this.currentFolder;
                 }
-
-                return result;
             }
 
             set
@@ -63,13 +60,10 @@ namespace LorvoTix.Anonymizer
         {
             get
             {
-                long result;
                 lock (this.Sync)
                 {
-                    result = this.filesProcessed;
+                    return this.filesProcessed;
                 }
-
-                return result;
             }
 
             set
@@ -88,13 +82,10 @@ namespace LorvoTix.Anonymizer
         {
             get
             {
-                DateTime result;
                 lock (this.Sync)
                 {
-                    result = this.startTime;
+                    return this.startTime;
                 }
-
-                return result;
             }
 
             set
@@ -110,13 +101,10 @@ namespace LorvoTix.Anonymizer
         {
             get
             {
-                Exception result;
                 lock (this.Sync)
                 {
-                    result = this.error;
+                    return this.error;
                 }
-
-                return result;
             }
 
             set
