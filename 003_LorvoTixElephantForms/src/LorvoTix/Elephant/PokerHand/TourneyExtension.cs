@@ -36,10 +36,10 @@ namespace LorvoTix.Elephant.PokerHand
 			// Counts whole minutes only and drops the seconds. For example, 1 day 2 h 5 min 40 s
 			// gives 1440 + 120 + 5 = 1565. If the last hand is earlier than the first, the result
 			// is negative.
-			int d = duration.Minutes + duration.Hours * 60 + duration.Days * 1440;
+			int durationMinutes = duration.Minutes + duration.Hours * 60 + duration.Days * 1440;
             // Numbers use the invariant culture so the view can read them whatever the UI culture
             // is. Only the DisplayName labels are localized.
-            root.Add(new XElement("Duration", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsDurationHeading), d.ToString(CultureInfo.InvariantCulture) }));
+            root.Add(new XElement("Duration", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsDurationHeading), durationMinutes.ToString(CultureInfo.InvariantCulture) }));
 
 			//Start time
             root.Add(new XElement("StartTime", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsStartTimeHeading), tourney.TimeOfFirstHandLocal.ToShortTimeString() }));
@@ -54,9 +54,9 @@ namespace LorvoTix.Elephant.PokerHand
             root.Add(new XElement("EndDate", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsEndDateHeading), tourney.TimeOfLastHandLocal.ToShortDateString() }));
 
 			//player count
-            int num1 = tourney.PlayerCount;
+            int playerCount = tourney.PlayerCount;
             // Uses the invariant culture, like the other numeric counts.
-            root.Add(new XElement("PlayerCount", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsPlayerCountHeading), num1.ToString(CultureInfo.InvariantCulture) }));
+            root.Add(new XElement("PlayerCount", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsPlayerCountHeading), playerCount.ToString(CultureInfo.InvariantCulture) }));
 
 			//Pay out
             root.Add(new XElement("PayOut", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsPayOutHeading), tourney.Payout.ToHumanReadableString() }));
@@ -65,24 +65,24 @@ namespace LorvoTix.Elephant.PokerHand
             root.Add(new XElement("BuyIn", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsBuyInHeading), tourney.BuyIn.ToHumanReadableString() }));
 			
 			//Table count
-            long num = tourney.TableCount;
+            long tableCount = tourney.TableCount;
             // TableCount is read as a long. It is formatted with the invariant culture like the
             // int counts.
-            root.Add(new XElement("TableCount", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsTableCountHeading), num.ToString(CultureInfo.InvariantCulture) }));
+            root.Add(new XElement("TableCount", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsTableCountHeading), tableCount.ToString(CultureInfo.InvariantCulture) }));
 			
 			//Placement
-            int num2 = tourney.Placement;
+            int placement = tourney.Placement;
             // This is the tourney's own Placement value. Every player's final place is listed
             // separately under AllPlacements.
-            root.Add(new XElement("Placement", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsPlacementHeading), num2.ToString(CultureInfo.InvariantCulture) }));
+            root.Add(new XElement("Placement", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsPlacementHeading), placement.ToString(CultureInfo.InvariantCulture) }));
 
 			//PokerRoom
             root.Add(new XElement("PokerRoom", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsPokerRoomHeading), tourney.PokerRoom.ToString() }));
 
 			//Hand count
-            int num3 = tourney.Hands.Count;
+            int handCount = tourney.Hands.Count;
             // This is the number of hands held in the tourney's Hands collection.
-            root.Add(new XElement("HandCount", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsHandCountHeading), num3.ToString(CultureInfo.InvariantCulture) }));
+            root.Add(new XElement("HandCount", new object[] { new XAttribute("DisplayName", LocalizedMessages.SnGDetailsHandCountHeading), handCount.ToString(CultureInfo.InvariantCulture) }));
 
 			//Application Path
             root.Add(new XElement("ApplicationPath", Application.StartupPath));
