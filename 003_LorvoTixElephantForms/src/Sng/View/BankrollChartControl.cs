@@ -58,7 +58,7 @@ namespace LorvoTix.Elephant.Forms.Sng.View
             chartControlWinnings.RefreshDataOnRepaint = true;
 
             // Ensure that chart control will be refreshed as soon as the underlying model is changed.
-            viewModel.ModelOutdated += (e, sender) => RefreshDataSource(viewModel.DataCollection);
+            viewModel.ModelOutdated += (sender, e) => RefreshDataSource(viewModel.DataCollection);
 
 
             RefreshDataSource(viewModel.DataCollection);
@@ -154,7 +154,7 @@ namespace LorvoTix.Elephant.Forms.Sng.View
                     // A transparent constant line draws nothing and only adds the tournament count
                     // to the legend. The count is one less than the point count, which matches the
                     // last x-axis label: 51 points show 50.
-                    var hashlb = new ConstantLine
+                    var tourneyCountLine = new ConstantLine
                     {
                         Color = Color.Transparent,
                         LegendText = string.Format(
@@ -166,7 +166,7 @@ namespace LorvoTix.Elephant.Forms.Sng.View
                         ShowInLegend = true
                     };
 
-                    diagram.AxisY.ConstantLines.Add(hashlb);
+                    diagram.AxisY.ConstantLines.Add(tourneyCountLine);
                 }
             }
 
@@ -229,8 +229,8 @@ namespace LorvoTix.Elephant.Forms.Sng.View
                 else
                 {
                     roundlevel = 0;
-                    float blubb = (float)col.Count / (float)maxLabels;
-                    int position = (int)System.Math.Floor(System.Math.Log10(blubb)) + 1;
+                    float pointsPerLabel = (float)col.Count / (float)maxLabels;
+                    int position = (int)System.Math.Floor(System.Math.Log10(pointsPerLabel)) + 1;
                     step = (int)System.Math.Pow(10, position);
                 }
 
