@@ -247,14 +247,13 @@ namespace LorvoTix.Elephant.Forms.Sng.View
                 // Drops the last regular label when it lies within half a step of the final point,
                 // so the two labels do not overlap. With 430 points and step 100, 429 % 100 = 29 ≤
                 // 50, so the 400 label is removed.
-                if (step > 0 && (col.Count - 1) % step <= (int)(step / 2))
+                if (step > 0 && (col.Count - 1) % step <= step / 2)
                 {
                     diagram.AxisX.CustomLabels.RemoveAt(diagram.AxisX.CustomLabels.Count - 1);
                 }
                 // The last point always gets its own label.
                 label = (col.Count - 1).ToString(CultureInfo.InvariantCulture);
-                string lastLabel = (col.Count - 1).ToString(CultureInfo.InvariantCulture);
-                diagram.AxisX.CustomLabels.Add(new CustomAxisLabel(lastLabel, label));
+                diagram.AxisX.CustomLabels.Add(new CustomAxisLabel(label, label));
             }
         }
 
