@@ -204,12 +204,12 @@ namespace LorvoTix.Elephant.PokerHand
                 }
 
                 // ante collection is in setup!
-                var antes2 = hand.GetActionsByType(typeof(AnteAction));
+                var anteActions = hand.GetActionsByType(typeof(AnteAction));
                 // Only the first ante found is written; when no AnteAction exists, an Ante of 0 is
                 // written so the element is always present.
-                if (antes2.Count > 0)
+                if (anteActions.Count > 0)
                 {
-                    AnteAction ante = antes2[0] as AnteAction;
+                    AnteAction ante = anteActions[0] as AnteAction;
                     gametype.Add(new XElement("Ante", ante.Amount));
                 }
                 else
@@ -496,10 +496,10 @@ namespace LorvoTix.Elephant.PokerHand
             Int64 result = 0;
             foreach (var action in actions)
             {
-                var action2 = action as ValueAction;
-                if (action2 != null)
+                var valueAction = action as ValueAction;
+                if (valueAction != null)
                 {
-                    result += action2.Amount;
+                    result += valueAction.Amount;
 
                 }
             }
@@ -547,17 +547,17 @@ namespace LorvoTix.Elephant.PokerHand
                 {
                     foreach (IPokerAction action in actions)
                     {
-                        var action2 = (LorvoTix.Elephant.PokerHand.Action.PokerAction)action;
+                        var pokerAction = (LorvoTix.Elephant.PokerHand.Action.PokerAction)action;
                         // last starts as None, so the first action always opens a group and
                         // curParent is set before it is used.
-                        if (last != action2.Kind)
+                        if (last != pokerAction.Kind)
                         {
-                            last = action2.Kind;
-                            curParent = new XElement("ActionGroup", new XAttribute("ActionKind", action2.Kind.ToString()));
+                            last = pokerAction.Kind;
+                            curParent = new XElement("ActionGroup", new XAttribute("ActionKind", pokerAction.Kind.ToString()));
                             actionsE.Add(curParent);
 
                         }
-                        curParent.Add(action2.ToXml());
+                        curParent.Add(pokerAction.ToXml());
                     }
                 }
             }
