@@ -319,7 +319,6 @@ namespace LorvoTix.Elephant.PokerHand
 
                 #region river
 
-                Card river = hand.River;
                 // The street is treated as dealt only when its card value is known;
                 // CardValue.Unknown means the board stopped earlier.
                 if (hand.River.Value != CardValue.Unknown)
