@@ -67,7 +67,7 @@ namespace LorvoTix.Elephant.Forms.Sng.View
         /// </remarks>
         public void SetViewMode(SngHandDetailsMode mode)
         {
-            var xsltData = default(System.IO.Stream);
+            System.IO.Stream xsltData;
             switch (mode)
             {
                 case SngHandDetailsMode.Raw:
