@@ -18,11 +18,9 @@ namespace LorvoTix.Elephant.PokerHand
         {
             get
             {
-                int result;
                 // Count is read under the lock as well, so it never observes the set mid-update.
                 lock (Sync)
-                    result = InternalCollection.Count;
-                return result;
+                    return InternalCollection.Count;
             }
         }
 
@@ -60,11 +58,9 @@ namespace LorvoTix.Elephant.PokerHand
         /// <param name="item">the hand that will be added</param>
         public void Add(Poker.IHand item)
         {
-            string key;
-
             lock (Sync)
             {
-                key = MakeKey(item);
+                string key = MakeKey(item);
                 // HashSet.Add already ignores duplicates; adding an existing key leaves the set
                 // unchanged.
                 if (!InternalCollection.Contains(key))
@@ -79,11 +75,9 @@ namespace LorvoTix.Elephant.PokerHand
         /// <param name="pokerRoom">key of the poker room</param>
         public void Add(string handId, Poker.PokerRoom pokerRoom)
         {
-            string key;
-
             lock (Sync)
             {
-                key = MakeKey(handId, pokerRoom);
+                string key = MakeKey(handId, pokerRoom);
                 if (!InternalCollection.Contains(key))
                     InternalCollection.Add(key);
             }
@@ -105,9 +99,6 @@ namespace LorvoTix.Elephant.PokerHand
         /// <param name="itemCount">The number of hands to remove</param>
         public void RemoveItems(IEnumerable collection, int itemCount)
         {
-            IEnumerator enumerator;
-            int i;
-
             lock (Sync)
             {
                 // When itemCount equals the current size everything is cleared without looking at
@@ -116,11 +107,11 @@ namespace LorvoTix.Elephant.PokerHand
                     InternalCollection.Clear();
                 else
                 {
-                    enumerator = collection.GetEnumerator();
+                    IEnumerator enumerator = collection.GetEnumerator();
                     // Stops after itemCount items, when the set is empty, or when collection runs
                     // out; entries not in the set still count towards itemCount. A zero or
                     // negative itemCount removes nothing unless the set is empty.
-                    for (i = 0; i < itemCount && InternalCollection.Count > 0 && enumerator.MoveNext(); i++)
+                    for (int i = 0; i < itemCount && InternalCollection.Count > 0 && enumerator.MoveNext(); i++)
                         InternalCollection.Remove(enumerator.Current.ToString());
                 }
             }
@@ -133,16 +124,10 @@ namespace LorvoTix.Elephant.PokerHand
         /// <returns>A boolean value indicator if the hand was contained in the cache</returns>
         public bool Contains(Poker.IHand item)
         {
-            string key;
-            bool result;
-
             lock (Sync)
             {
-                key = MakeKey(item);
-                result = InternalCollection.Contains(key);
+                return InternalCollection.Contains(MakeKey(item));
             }
-
-            return result;
         }
 
         /// <summary>
@@ -153,16 +138,10 @@ namespace LorvoTix.Elephant.PokerHand
         /// <returns>A boolean value indicator if the hand was contained in the cache</returns>
         public bool Contains(string handId, Poker.PokerRoom pokerRoom)
         {
-            string key;
-            bool result;
-
             lock (Sync)
             {
-                key = MakeKey(handId, pokerRoom);
-                result = InternalCollection.Contains(key);
+                return InternalCollection.Contains(MakeKey(handId, pokerRoom));
             }
-
-            return result;
         }
 
         /// <summary>
@@ -171,11 +150,9 @@ namespace LorvoTix.Elephant.PokerHand
         /// <param name="item">The hand to remove</param>
         public void Remove(Poker.IHand item)
         {
-            string key;
-
             lock (Sync)
             {
-                key = MakeKey(item);
+                string key = MakeKey(item);
                 if (InternalCollection.Contains(key))
                     InternalCollection.Remove(key);
             }
