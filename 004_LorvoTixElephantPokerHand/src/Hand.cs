@@ -586,14 +586,14 @@ namespace LorvoTix.Elephant.PokerHand
 			get
 			{
 				CheckReparse();
-				var result = new MoneyAmount(HandCurrency, (long)0);
+				var result = new MoneyAmount(HandCurrency, 0);
 
 				if (PlayersList.Contains(Hero))
 				{
 					// Investment is the sum of every ValueAction the hero initiated, across all
 					// phases. The result is payout minus that sum. For example, a payout of 300 on
 					// an investment of 120 gives 180, and a payout of 0 on 120 gives -120.
-					long investment = (from action in actions.Cast<IPokerAction>() where action.Initiator == Hero && action is Action.ValueAction select ((Action.ValueAction)action).Amount).Sum();
+					long investment = (from action in actions where action.Initiator == Hero && action is Action.ValueAction select ((Action.ValueAction)action).Amount).Sum();
 					result.Amount = PlayersList[Hero].Payout - investment;
 				}
 
@@ -779,7 +779,7 @@ namespace LorvoTix.Elephant.PokerHand
 					// UTG_1. The player index is offset by the player count, so the last seated
 					// player lands nearest MP. For example, with 6 players, index 0 maps to MP - 6
 					// and index 5 maps to MP - 1.
-					result = (LogicalPosition)(int)(LogicalPosition.MP - PlayersList.Count + indexOfPlayer);
+					result = LogicalPosition.MP - PlayersList.Count + indexOfPlayer;
 					//in case of 6 players this is short for small blind (because the middle position is missing
 					if (result == LogicalPosition.MPplus2)
 					{
@@ -793,7 +793,7 @@ namespace LorvoTix.Elephant.PokerHand
 					// The last player in the list maps to UTG_1. Each earlier index steps one
 					// position further back. For example, with 9 players, index 8 gives UTG_1 and
 					// index 0 gives UTG_1 - 8.
-					result = (LogicalPosition)(int)(LogicalPosition.UTG_1 - PlayersList.Count + indexOfPlayer + 1);
+					result = LogicalPosition.UTG_1 - PlayersList.Count + indexOfPlayer + 1;
 				}
 			}
 
