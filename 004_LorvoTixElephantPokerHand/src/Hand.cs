@@ -605,8 +605,7 @@ namespace LorvoTix.Elephant.PokerHand
 		{
 			get
 			{
-				var listOfPayouts = from player in PlayersList.Cast<PlayerHandInfo>() where player.Payout > 0 select new MoneyAmount(HandCurrency, player.Payout);
-				return listOfPayouts;
+				return from player in PlayersList.Cast<PlayerHandInfo>() where player.Payout > 0 select new MoneyAmount(HandCurrency, player.Payout);
 			}
 		}
 
@@ -614,8 +613,7 @@ namespace LorvoTix.Elephant.PokerHand
 		{
 			get
 			{
-				var listOfWinners = from player in PlayersList.Cast<PlayerHandInfo>() where player.Payout > 0 select player.Name;
-				return listOfWinners;
+				return from player in PlayersList.Cast<PlayerHandInfo>() where player.Payout > 0 select player.Name;
 			}
 		}
 
@@ -675,8 +673,7 @@ namespace LorvoTix.Elephant.PokerHand
 		{
 			get
 			{
-				var listOfHoleCards = from player in PlayersList.Cast<PlayerHandInfo>() where player.Payout > 0 select player.HoleCards;
-				return listOfHoleCards;
+				return from player in PlayersList.Cast<PlayerHandInfo>() where player.Payout > 0 select player.HoleCards;
 			}
 		}
 
@@ -804,10 +801,9 @@ namespace LorvoTix.Elephant.PokerHand
 		{
 			bool result = false;
 
-			string name = propertyName;
 			// ButtonSeatNumber is skipped by property comparison, since it is only refreshed
 			// through CheckReparse and is marked obsolete.
-			if (name != null && name == "ButtonSeatNumber")
+			if (propertyName != null && propertyName == "ButtonSeatNumber")
 			{
 				result = true;
 			}
