@@ -122,9 +122,9 @@ namespace LorvoTix.Elephant.PokerHand
 
         public bool Contains(string player)
         {
-            foreach(var hls in internalCollection)
+            foreach(var playerInfo in internalCollection)
             {
-                if (hls.Name == player)
+                if (playerInfo.Name == player)
                 {
                     return true;
                 }

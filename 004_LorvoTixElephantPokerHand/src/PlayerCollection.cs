@@ -90,15 +90,15 @@ namespace LorvoTix.Elephant.PokerHand
 
     public bool Exists(IActionInitiator player)
     {
-      InitiatorSearch nameSearchDelegate = new InitiatorSearch(player);
-      IPlayerHandInfo handInfo = internalCollection.Find(nameSearchDelegate.IsPlayer);
+      InitiatorSearch search = new InitiatorSearch(player);
+      IPlayerHandInfo handInfo = internalCollection.Find(search.IsPlayer);
       return (handInfo != null);
     }
 
     public bool Exists(string player)
     {
-      NameSearch nameSearchDelegate = new NameSearch(player);
-      IPlayerHandInfo handInfo = internalCollection.Find(nameSearchDelegate.IsPlayer);
+      NameSearch search = new NameSearch(player);
+      IPlayerHandInfo handInfo = internalCollection.Find(search.IsPlayer);
       return (handInfo != null);
     }
 

@@ -22,9 +22,9 @@ namespace LorvoTix.Elephant.PokerHand
     /// <summary>
     /// The argument becomes UniquePlayerId. The HandId property is not set here.
     /// </summary>
-    public PlayerHandInfo(UniqueId handId) : this()
+    public PlayerHandInfo(UniqueId uniquePlayerId) : this()
     {
-      uniquePlayerId = handId;
+      this.uniquePlayerId = uniquePlayerId;
     }
 
     protected PlayerHandInfo()

@@ -304,8 +304,8 @@ namespace LorvoTix.Elephant.PokerHand
         // The trailing newline is trimmed so that no empty last name is added. An empty or null
         // value adds no name.
         string val = (value ?? string.Empty).TrimEnd('\n');
-        string[] ids = val.Length == 0 ? new string[0] : val.Split('\n');
-        foreach (string s in ids)
+        string[] names = val.Length == 0 ? new string[0] : val.Split('\n');
+        foreach (string s in names)
         {
           knownPlayerNames.Add(s);
         }
