@@ -164,7 +164,7 @@ namespace LorvoTix.Elephant.PokerHand
 			return result;
 		}
 
-        #region IList<IPlayerHandInfo> Members
+        #region ICollection<IPlayerHandInfo> Members
 
         public void Clear()
         {

@@ -36,7 +36,7 @@ namespace LorvoTix.Elephant.PokerHand
       name = string.Empty;
     }
 
-    #region IHandPlayerInfo Members
+    #region IPlayerHandInfo Members
 
     public virtual UniqueId HandId { get; set; }
 
