@@ -58,10 +58,7 @@ namespace LorvoTix.Elephant.PokerHand
                 if (logger != null && logger.IsErrorEnabled)
                     logger.Error("Cannot load no limit blind levels.", x);
 
-                FileConfigurationException configurationException =
-                    new FileConfigurationException(new FileInfo(filePath), x.Message, x);
-
-                throw configurationException;
+                throw new FileConfigurationException(new FileInfo(filePath), x.Message, x);
             }
 
             return set;

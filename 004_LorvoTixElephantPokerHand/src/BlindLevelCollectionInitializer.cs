@@ -30,10 +30,8 @@ namespace LorvoTix.Elephant.PokerHand
             {
                 // The new exception names the file and reuses the cause's message, keeping the
                 // cause as its inner exception.
-                var exception = new FileConfigurationException(
+                throw new FileConfigurationException(
                     new FileInfo(filePath), ex.Message, ex);
-
-                throw exception;
             }
             // Reached only when reading succeeded.
             return collection;
