@@ -95,7 +95,6 @@ namespace LorvoTix.Elephant.PokerHand
     /// <param name="fileName">The file with the table size collection as XML.</param>
     public static TableSizeCollection DeserializeFromXml(string fileName)
     {
-      TableSizeCollection coll = null;
       try
       {
         XmlSerializer xmlSer = new XmlSerializer(typeof (SerializableList<int>));
@@ -105,7 +104,7 @@ namespace LorvoTix.Elephant.PokerHand
         {
           // If the XML root is not a SerializableList<int>, the "as" cast yields null, and the
           // indexer and Count would then throw.
-          coll = new TableSizeCollection(xmlSer.Deserialize(sr) as SerializableList<int>);
+          return new TableSizeCollection(xmlSer.Deserialize(sr) as SerializableList<int>);
         }
       }
       catch (Exception e)
@@ -120,8 +119,6 @@ namespace LorvoTix.Elephant.PokerHand
         // The failure is logged and then rethrown with its original stack.
         throw;
       }
-
-      return coll;
     }
 
     public void SerializeAsXml(string fileName)
