@@ -12,10 +12,10 @@ namespace LorvoTix.Utility
 		/// <summary>
 		/// Initializes a new instance of the <see cref="SafeLock"/> class.
 		/// </summary>
-		/// <param name="value">The value to lock on.</param>
-		public SafeLock(object value)
+		/// <param name="objectToLock">The object to lock on.</param>
+		public SafeLock(object objectToLock)
 		{
-			this.ObjectToLock = value;
+			this.ObjectToLock = objectToLock;
 
 			// Implementing a message pump on a thread that is blocked or does other very long running calculations
 			// is tricky -> waiting for a lock can produce huge GUI delays!
