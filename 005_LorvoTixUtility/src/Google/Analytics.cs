@@ -66,7 +66,7 @@ namespace LorvoTix.Utility.Google
          // second. The same timestamp fills the first, previous and current visit fields of __utma
          // and the __utmz timestamp.
          time = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0);
-         time_seconds = (time.Ticks / 10000000).ToString();
+         time_seconds = (time.Ticks / TimeSpan.TicksPerSecond).ToString();
          this.CookieVariables = String.Format("__utma=1.{0}.{1}.{2}.{2}.{2}.15;+__utmz=1.{2}.1.1.utmcsr=(direct)|utmccn=(direct)|utmcmd=(none);",
                                               cookie_domain_hash,
                                               cookie_random_id,
