@@ -60,21 +60,19 @@ namespace LorvoTix.Utility.Converter
             // -> 104, X -> 94, M -> 1094, C -> 994, M -> 1994. Any character other than I V X L C
             // D M (any case) throws KeyNotFoundException. An empty string returns 0, and null
             // throws.
-            var result = numerals.ToUpperInvariant()
-                                 .ToCharArray()
-                                 .Reverse()
-                                 .Select(c => numeralToNumberLookup[c.ToString()])
-                                 .Aggregate(new { MaxValue = 0, RunningTotal = 0 },
-                                            (state, item) => new
-                                                             {
-                                                                MaxValue = Math.Max(state.MaxValue, item),
-                                                                RunningTotal = item >= state.MaxValue
-                                                                                  ? state.RunningTotal + item
-                                                                                  : state.RunningTotal - item
-                                                             },
-                                            aggregate => aggregate.RunningTotal);
-
-            return result;
+            return numerals.ToUpperInvariant()
+                           .ToCharArray()
+                           .Reverse()
+                           .Select(c => numeralToNumberLookup[c.ToString()])
+                           .Aggregate(new { MaxValue = 0, RunningTotal = 0 },
+                                      (state, item) => new
+                                                       {
+                                                          MaxValue = Math.Max(state.MaxValue, item),
+                                                          RunningTotal = item >= state.MaxValue
+                                                                            ? state.RunningTotal + item
+                                                                            : state.RunningTotal - item
+                                                       },
+                                      aggregate => aggregate.RunningTotal);
         }
     }
 }
