@@ -59,8 +59,8 @@ namespace LorvoTix.Utility.VersionUpdate
 					// A manual check sets IgnoreIgnoredVersion and always compares. Otherwise a
 					// newest title equal to the skipped version, ignoring case, leaves
 					// NewVersionAvailable false.
-					bool useVersionIgnore = this.UpdateSettings.IgnoreIgnoredVersion || (0 != String.Compare(versionResult.VersionHistory[0].Title, this.UpdateSettings.IgnoreUpdateVersion, StringComparison.OrdinalIgnoreCase));
-					if (useVersionIgnore)
+					bool compareVersions = this.UpdateSettings.IgnoreIgnoredVersion || (0 != String.Compare(versionResult.VersionHistory[0].Title, this.UpdateSettings.IgnoreUpdateVersion, StringComparison.OrdinalIgnoreCase));
+					if (compareVersions)
 					{
 						// Version numbers compare by their parts, so current "1.9" against title
 						// "1.10" gives true; other titles compare as plain strings. Only the first
