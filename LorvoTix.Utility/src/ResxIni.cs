@@ -36,8 +36,6 @@ namespace LorvoTix.Utility
 
 				if (words.Length > 2 && IsLocalizedFileName(fileName))
 				{
-					CultureInfo possibleCulture = new CultureInfo(words[words.Length - 2]);
-
 					string[] pattern = new string[words.Length - 1];
 
 					int j = 0;

@@ -343,8 +343,6 @@ namespace LorvoTix.Utility.Google
          // than once, so it must yield the same items each time.
          var sb = new StringBuilder();
 
-         var count = parameters.Count();
-
          var list = parameters.ToList();
 
          if (list.Count > 0)
